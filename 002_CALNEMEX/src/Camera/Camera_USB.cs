@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+using AForge.Video.DirectShow;
+using AForge.Controls;
+
+namespace CALNEMEX.Camera
+{
+    /// <summary>
+    /// Lists DirectShow video input devices. videoDevices must be filled by SetUSBCamera or
+    /// GetUSBCamera before either OpenUsbVideo is called.
+    /// </summary>
+    public class Camera_USB : IDisposable
+    {
+        public void SetUSBCamera(ComboBox cbb)
+        {
+            try
+            {
+                // Keeps the first VideoCompare entries and drops the device names added by an
+                // earlier call. For example, with VideoCompare 2 and 5 items, 3 are removed.
+                while (cbb.Items.Count > VideoCompare)
+                {
+                    cbb.Items.RemoveAt(VideoCompare);
+                }
+
+                if (videoDevices != null)
+                    videoDevices.Clear();
+                videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
+                foreach (FilterInfo device in videoDevices)
+                {
+                    cbb.Items.Add(device.Name);
+                }
+            }
+            catch (Exception)
+            {
+                // The original exception is replaced, so its details are lost.
+                throw new Exception("获取摄像头异常");
+            }
+        }
+
+        public ConcurrentDictionary<string, string> GetUSBCamera()
+        {
+            var dic = new ConcurrentDictionary<string, string>();
+            try
+            {
+                videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
+                dic.Clear();
+                for (int i = 0; i < videoDevices.Count; i++)
+                {
+                    // Keyed by moniker. TryAdd skips a duplicate moniker.
+                    dic.TryAdd(videoDevices[i].MonikerString, videoDevices[i].Name);
+                }
+            }
+            catch (Exception)
+            {
+                // An enumeration failure returns null rather than an empty dictionary.
+                dic = null;
+            }
+            return dic;
+        }
+
+        public void OpenUsbVideo(int index, VideoSourcePlayer vsp)
+        {
+            try
+            {
+             videoSource = new VideoCaptureDevice(videoDevices[index].MonikerString);
+                // The same index selects both the device and its capability entry.
+                videoSource.VideoResolution = videoSource.VideoCapabilities[index];
+                vsp.VideoSource = videoSource;
+                vsp.Start();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void CloseUsbVideo(VideoSourcePlayer vsp, bool IsConnect)
+        {
+            try
+            {
+                // WaitForStop blocks until the capture thread has ended.
+                vsp.SignalToStop();
+                vsp.WaitForStop();
+                if (!IsConnect)
+                {
+                    videoSource = null;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        public void OpenUsbVideo(string monikerString, VideoSourcePlayer vsp)
+        {
+            try
+            {
+                videoSource = new VideoCaptureDevice(monikerString);
+                // The index stays -1 if the moniker is not listed. The capability lookup then
+                // throws, and the player is left unstarted.
+                int index = -1;
+                for (int i = 0; i < videoDevices.Count; i++)
+                {
+                    if (videoDevices[i].MonikerString.Equals(monikerString))
+                    {
+                        index = i;
+                        break;
+                    }
+                }
+
+                videoSource.VideoResolution = videoSource.VideoCapabilities[index];
+                vsp.VideoSource = videoSource;
+                vsp.Start();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private FilterInfoCollection videoDevices;
+        private VideoCaptureDevice videoSource;
+
+        public int VideoCompare;
+
+    }
+}

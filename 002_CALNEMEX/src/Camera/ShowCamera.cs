@@ -1,0 +1,371 @@
+using AcquistionData_Tools;
+using AForge.Controls;
+using AForge.Video;
+using LogProc;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Device_Tools;
+using LanguageLib;
+
+namespace CALNEMEX.Camera
+{
+    public partial class ShowCamera : UserControl
+    {
+
+        // 视频窗体
+        private static int str_RealHandle;
+        /// <summary>
+        /// Static, so every ShowCamera instance shares one enlarged window. While it is set, no
+        /// panel shows its right-click menu. The Hikvision session fields are static too.
+        /// </summary>
+        private static CameraForm str_CameraForm = null;
+        private CameraPreview.DataInput str_HiImput;         //海康输入
+        private Camera_DAHUA.DataInput str_DaImput;           //大华输入
+
+        /// <summary>
+        /// -1 means no Hikvision login. The close paths check it before calling Stop.
+        /// </summary>
+        private static int str_UserID = (int)-1;
+        /// <summary>
+        /// IntPtr.Zero means no Dahua login. The close paths check it before calling Logout.
+        /// </summary>
+        private IntPtr str_Login = IntPtr.Zero;  //大华设备句柄
+        Camera_USB usbCamera = new Camera_USB();  // USB摄像头
+        /// <summary>
+        /// Empty when no source is active. Otherwise it holds the chosen menu key, such as
+        /// "Hikvision", "Dahuatech" or a USB device key.
+        /// </summary>
+        public string str_camera_usb = string.Empty;  // 选择摄像头设备
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ShowCamera()
+        {
+            InitializeComponent();
+        }
+
+        #region 视频界面的右键菜单事件和双击事件
+        /// <summary>
+        /// 视频界面点击鼠标右键
+        /// </summary>
+        public void pic_videoSource_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (e.Button == MouseButtons.Right)   //点击右键
+                {
+                    // The source menu is offered only while no enlarged window is open. This keeps
+                    // the source from being switched while its stream is shown elsewhere.
+                    if (str_CameraForm == null)
+                    {
+                        contextMenuStripVideo.Show(pic_videoSource, e.X + 5, e.Y + 5);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+
+                Log.Error("pic_videoSource_MouseUp Ex \r\n" + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 视频界面点击鼠标右键
+        /// </summary>
+        public void pic_Video_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (e.Button == MouseButtons.Right)   //点击右键
+                {
+                    if (str_CameraForm == null)
+                    {
+                        contextMenuStripVideo.Show(pb_Player, e.X + 5, e.Y + 5);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+
+                Log.Error("pic_Video_MouseUp Ex \r\n" + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 加载可用的摄像头列表
+        /// </summary>
+        public void contextMenuStripVideo_Opening(object sender, CancelEventArgs e)
+        {
+            ConcurrentDictionary<string, string> dicCamera = new ConcurrentDictionary<string, string>();
+            dicCamera = usbCamera.GetUSBCamera();
+            // The two network brands are always listed, with key equal to text. TryAdd keeps an
+            // existing USB entry with the same key.
+            dicCamera.TryAdd("Hikvision", "Hikvision");
+            dicCamera.TryAdd("Dahuatech", "Dahuatech");
+
+            if (dicCamera == null || dicCamera.Count <= 0)
+                return;
+
+            // The menu is rebuilt on every opening, so it lists the webcams attached at that
+            // moment.
+            contextMenuStripVideo.Items.Clear();
+
+            foreach (string item in dicCamera.Keys)  // 添加菜单
+            {
+                ToolStripMenuItem _cameraMenu = new ToolStripMenuItem();
+                string str = String.Empty;
+                dicCamera.TryGetValue(item, out str);
+                _cameraMenu.Text = str;
+                _cameraMenu.Name = str;
+                // Tag holds the key that item_Click compares with str_camera_usb. Text shows the
+                // value.
+                _cameraMenu.Tag = item;
+                _cameraMenu.Size = new Size(100, 15);
+                _cameraMenu.TextAlign = ContentAlignment.MiddleLeft;
+                _cameraMenu.Click += new EventHandler(item_Click);
+                // str_camera_usb holds the key of the active source, so only that item turns
+                // green.
+                if (str_camera_usb.Equals(item))
+                    _cameraMenu.ForeColor = Color.Green;   // 当前选中的摄像头设备文字颜色设为绿色
+                contextMenuStripVideo.Items.Add(_cameraMenu);
+            }
+        }
+
+        /// <summary>
+        /// 点击菜单栏打开或关闭对应摄像头视频
+        /// </summary>
+        private void item_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ToolStripMenuItem i = sender as ToolStripMenuItem;
+                // Choosing a different source closes the current one, then opens the new one.
+                // Choosing the active source again only closes it, so the menu item works as a
+                // toggle.
+                if (!str_camera_usb.Equals(i.Tag.ToString()))    // 选择的摄像头测试
+                {
+                    if (!string.IsNullOrEmpty(str_camera_usb)) // 关闭流
+                    {
+                        // Source names are compared without regard to case. A UserID of -1 means
+                        // no Hikvision session is open.
+                        if (string.Compare("Hikvision", str_camera_usb, true) == 0 && str_UserID != -1)
+                        {
+                            CameraPreview _Camera = new CameraPreview();
+                            _Camera.Stop(str_UserID, str_RealHandle);
+                            str_UserID = -1;
+                            str_RealHandle = -1;
+                            pb_Player.Image = null;
+                        }
+                        else if (string.Compare("Dahuatech", str_camera_usb, true) == 0 && str_Login != IntPtr.Zero)
+                        {
+                            Camera_DAHUA.Logout(str_Login);
+                            str_Login = IntPtr.Zero;
+                            pb_Player.Image = null;
+                        }
+                        else
+                        {
+                            usbCamera.CloseUsbVideo(pic_videoSource, false);
+                            str_camera_usb = string.Empty;
+                            pic_videoSource.VideoSource = null;
+                        }
+
+                        // This is cleared before the new source opens. If the network dialog is
+                        // cancelled, no source stays selected.
+                        str_camera_usb = string.Empty;
+                    }
+
+                    var cameraStr = i.Tag.ToString();
+                    if (string.Compare("Hikvision", cameraStr, true) == 0)
+                    {
+                        // Network cameras show in pb_Player and USB cameras in pic_videoSource.
+                        // Both fill the same panel, and BringToFront picks which one is visible.
+                        pb_Player.BringToFront();
+                        pb_Player.Dock = DockStyle.Fill;
+
+                        var m = new VideoSetForm();
+                        m.cb_Check = cameraStr;
+                        m.controlHandle = this.pb_Player.Handle;
+                        // The session and source are recorded only when the dialog returns OK.
+                        if (m.ShowDialog() == DialogResult.OK)
+                        {
+                            str_UserID = m.str_UserID;
+                            str_RealHandle = m.str_RealHandle;
+                            str_HiImput = m.str_HiImput;
+                            str_camera_usb = cameraStr;
+                        }
+                    }
+                    else if (string.Compare("Dahuatech", cameraStr, true) == 0)
+                    {
+                        pb_Player.BringToFront();
+                        pb_Player.Dock = DockStyle.Fill;
+                        VideoSetForm videoSetForm = new VideoSetForm();
+                        videoSetForm.controlHandle = this.pb_Player.Handle;
+                        videoSetForm.cb_Check = cameraStr;
+                        if (videoSetForm.ShowDialog() == DialogResult.OK)
+                        {
+                            str_Login = videoSetForm.str_Login;
+                            str_DaImput = videoSetForm.str_DaImput;
+                            str_camera_usb = cameraStr;
+                        }
+                    }
+                    else
+                    {
+                        pic_videoSource.BringToFront();
+                        pic_videoSource.Dock = DockStyle.Fill;
+                        usbCamera.OpenUsbVideo(cameraStr, pic_videoSource);
+                        str_camera_usb = cameraStr;
+                    }
+                }
+                else                   // 选择的是相同的摄像头设备
+                {
+                    if (!string.IsNullOrEmpty(str_camera_usb)) // 关闭流
+                    {
+                        if (string.Compare("Hikvision", str_camera_usb, true) == 0 && str_UserID != -1)
+                        {
+                            CameraPreview _Camera = new CameraPreview();
+                            _Camera.Stop(str_UserID, str_RealHandle);
+                            str_UserID = -1;
+                        }
+                        else if (string.Compare("Dahuatech", str_camera_usb, true) == 0 && str_Login != IntPtr.Zero)
+                        {
+                            Camera_DAHUA.Logout(str_Login);
+                            str_Login = IntPtr.Zero;
+                        }
+                        else
+                        {
+                            usbCamera.CloseUsbVideo(pic_videoSource, false);
+                        }
+                        str_camera_usb = string.Empty;
+                    }
+                    // The last frame is cleared from pb_Player in every close path.
+                    pb_Player.Image = null;                    
+                }
+            }
+            catch (Exception)
+            {
+                Console.WriteLine("打开视频失败");
+            }
+        }
+
+        /// <summary>
+        /// 视频界面双击打开对应摄像头视频
+        /// </summary>
+        public void pic_Video_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                // A double-click does nothing when no source is active or the network session is
+                // not open.
+                if (string.IsNullOrEmpty(str_camera_usb) || (str_UserID == -1 && string.Compare("Hikvision", str_camera_usb, true) == 0)
+                    || (str_Login == IntPtr.Zero && string.Compare("Dahuatech", str_camera_usb, true) == 0))
+                {
+                    return;
+                }
+
+                // An enlarged window that is still alive is restored and brought to the front
+                // instead of being created again.
+                if (str_CameraForm == null || str_CameraForm.IsDisposed)
+                {
+                    str_CameraForm = new CameraForm();
+                    str_CameraForm.cb_Check = str_camera_usb;
+                    switch (str_camera_usb)
+                    {
+                        case "Hikvision":
+                            str_CameraForm.mainInput = str_HiImput;
+                            break;
+                        case "Dahuatech":
+                            str_CameraForm.mainDaInput = str_DaImput;
+                            break;
+                    }
+
+                    str_CameraForm.FormClosing += CameraForm_FormClosing;
+                    str_CameraForm.Show();
+
+                }
+                else
+                {
+                    str_CameraForm.WindowState = FormWindowState.Normal;
+                    str_CameraForm.Activate();
+                }
+            }
+            catch (Exception)
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// 视频界面双击打开摄像头视频
+        /// </summary>
+        public void pic_videoSource_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                // This handler serves only USB sources. The network picture is handled by
+                // pic_Video_DoubleClick on pb_Player.
+                if (pic_videoSource.VideoSource == null || string.Compare("Hikvision", str_camera_usb, true) == 0 || string.Compare("Dahuatech", str_camera_usb, true) == 0)
+                {
+                    return;
+                }
+         
+                if (str_CameraForm == null || str_CameraForm.IsDisposed)
+                {
+                    str_CameraForm = new CameraForm();
+                    str_CameraForm.FormClosing += CameraForm_FormClosing;
+                    str_CameraForm.cb_Check = str_camera_usb;
+                    // The panel releases the USB stream before the window opens. The window gets
+                    // the same Camera_USB instance and shows the stream from it.
+                    usbCamera.CloseUsbVideo(pic_videoSource, false);
+                    str_CameraForm.usb_Camera = usbCamera;
+                    str_CameraForm.Show();
+
+                }
+                else
+                {
+                    str_CameraForm.WindowState = FormWindowState.Normal;
+                    str_CameraForm.Activate();
+                }
+            }
+            catch (Exception)
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+
+        /// <summary>
+        /// 视频窗体关闭后打开新视频源
+        /// </summary>
+        private void CameraForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The USB stream that was released to the enlarged window is reopened in the panel.
+            // This is skipped if the panel is already playing.
+            if (!pic_videoSource.IsRunning)
+            {
+                usbCamera.OpenUsbVideo(str_camera_usb, pic_videoSource);
+            }
+            // Clearing this re-enables the right-click menu. The next double-click then builds a
+            // new window instead of reusing this one.
+            str_CameraForm = null;
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}
