@@ -1,5 +1,6 @@
 using AcquistionData_Tools.Connection;
 using AcquistionData_Tools.Utils;
+using CALNEMEX.Radar.Connection;
 using LanguageLib;
 using LogProc;
 using Sunny.UI;

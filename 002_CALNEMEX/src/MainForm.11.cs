@@ -1,7 +1,5 @@
-using Communications;
 using LanguageLib;
 using LogProc;
-using NJPlot;
 using NPlot;
 using NPlot.Windows;
 using Sunny.UI;
@@ -11,9 +9,6 @@ using System.Drawing;
 using System.IO.Ports;
 using CALNEMEX.Radar;
 using CALNEMEX.Tools;
-using CALNEMEX.Jaldaro;
-using Jaldaro;
-using Point = Communications.Point;
 
 namespace CALNEMEX
 {

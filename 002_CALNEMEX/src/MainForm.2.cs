@@ -7,7 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using CALNEMEX.Model;
-using CALNEMEX.Model.EnumClass;
+using static CALNEMEX.Model.EnumClass;
 using CALNEMEX.Tools;
 
 namespace CALNEMEX

@@ -9,12 +9,9 @@ using System.Collections.Concurrent;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using CALNEMEX.AlgoStruct;
 using CALNEMEX.Model;
 using CALNEMEX.Radar;
 using CALNEMEX.Tools;
-using CALNEMEX.Tools.Acqus;
-using CALNEMEX.UI;
 using static System.Windows.Forms.MonthCalendar;
 
 namespace CALNEMEX

@@ -20,13 +20,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CALNEMEX.Model;
-using CALNEMEX.Final;
+using CALNEMEX.DBTool;
 using CALNEMEX.Radar;
-using CALNEMEX.Base;
-using CALNEMEX.Config;
 using CALNEMEX.Tools;
 using CALNEMEX.Nplot;
-using Sunny.UI.Win32;
 using NetTopologySuite.Index.HPRtree;
 
 namespace CALNEMEX

@@ -1,7 +1,5 @@
 #define CCTV
 #define newModbus
-using AcquistionData_Tools.Model;
-using AcquistionData_Tools.Tools;
 using LanguageLib;
 using LogProc;
 using NPlot.Windows;
@@ -19,26 +17,13 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sunny.UI;
-using Sunny.UI.Win32;
-using CALNEMEX.CCTV;
-using CALNEMEX.CCTV.HIKVision;
-using CALNEMEX.CCTV.YuShi;
-using CALNEMEX.Common.Tools;
 using CALNEMEX.Model;
 using CALNEMEX.Properties;
 using CALNEMEX.Radar;
-using CALNEMEX.Radar.RadarProtocol;
-using CALNEMEX.Radar.Tools;
-using CALNEMEX.Radar.Utils;
+using static CALNEMEX.Radar.RadarProtocol;
 using CALNEMEX.Tools;
-using CALNEMEX.Video;
 #if newModbus
-using ModbusALL.ModbusServer;
-using ModbusALL.ModbusClient;
-using ModbusALL.ModbusClient.Utility.DataTypeEnums;
 #if CCTV
-using CALNEMEX.Common.Log;
-using CALNEMEX.CCTV.Dahua;
 #endif
 #endif
 namespace CALNEMEX

@@ -9,15 +9,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Sunny.UI;
 using CALNEMEX.Model;
-using CALNEMEX.Model.Config;
 using CALNEMEX.Nplot;
-using CALNEMEX.Power;
 using CALNEMEX.Radar;
 using CALNEMEX.Tools;
 using static CALNEMEX.Radar.RadarProtocol;
 using LogProc;
-using CALNEMEX.Tools.MessageQueue;
-using CALNEMEX.BusinessModel;
 using AcquistionData_Tools;
 using static LanguageLib.LanguageManager;
 using LanguageLib;
@@ -142,15 +138,15 @@ namespace CALNEMEX
             }
         }
 
-        private void EnableControll(bool b)
+        private void EnableControll(bool en)
         {
             // Runs through Invoke because it is called from background tasks and controls may only
             // be changed on the UI thread.
             this.Invoke((new Action(() =>
             {
-                pan_Params.Enabled = b;
-                pan_button.Enabled = b;
-                pan_Params.Enabled = b;
+                pan_Params.Enabled = en;
+                pan_button.Enabled = en;
+                pan_Params.Enabled = en;
             })));
         }
 
@@ -209,7 +205,7 @@ namespace CALNEMEX
                 }
 
                 // An address is rejected when its last dotted part is the exact text "255".
-                var subString = tb_TcpIp.Text.Trim().Split(".");
+                var subString = tb_TcpIp.Text.Trim().Split('.');
                 if (subString != null && subString.Length == 4 && string.Compare(subString[3], "255") == 0)
                 {
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["IPAddressIsBoradcast"]);
@@ -274,7 +270,7 @@ namespace CALNEMEX
             {
                 if (string.IsNullOrEmpty(ip))
                     return null;
-                var ipStr = ip.Split(".");
+                var ipStr = ip.Split('.');
                 if (ipStr != null && ipStr.Length == 4)
                 {
                     foreach (var str in ipStr)
@@ -414,7 +410,7 @@ namespace CALNEMEX
                     return;
                 }
 
-                var subString = tb_WifiIp.Text.Trim().Split(".");
+                var subString = tb_WifiIp.Text.Trim().Split('.');
                 if (subString != null && subString.Length == 4 && string.Compare(subString[3], "255") == 0)
                 {
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["IPAddressIsBoradcast"]);

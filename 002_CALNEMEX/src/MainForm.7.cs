@@ -13,9 +13,8 @@ using NetTopologySuite.Geometries;
 using NetTopologySuite.Precision;
 using NPlot.Windows;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using CALNEMEX.Model;
-using CALNEMEX.Model.EnumClass;
+using static CALNEMEX.Model.EnumClass;
 using CALNEMEX.Nplot;
 using CALNEMEX.Radar;
 using CALNEMEX.Tools;
@@ -264,9 +263,7 @@ namespace CALNEMEX
         }
 
 
-        private int initID = 0;
 
-        private double initD = 50;
         /// <summary>
         /// 获取单个模拟数据
         /// </summary>

@@ -1,11 +1,3 @@
-using AcquistionData;
-using AcquistionData.Model;
-using AcquistionData.Tools;
-using AcquistionData.Tools.Dome;
-using AcquistionData.Tools.Filter;
-using AcquistionData.Tools.Image;
-using AcquistionData.Tools.NPOI;
-using AcquistionData.Tools.RotatingScan;
 using AForge.Video.DirectShow;
 using NPlot;
 using Sunny.UI;
@@ -13,9 +5,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Timers;
 using System.Windows.Forms;
-using CALNEMEX.Config;
-using CALNEMEX.Device;
-using CALNEMEX.MapSpace;
 using CALNEMEX.Model;
 using static CALNEMEX.Model.EnumClass;
 
@@ -26,16 +15,8 @@ namespace CALNEMEX
     /// </summary>
     public partial class MainForm : UIForm
     {
-        private System.ComponentModel.IContainer components;
 
         #region 方位选择
-        private Sunny.UI.UIComboBox cmb_Direction6;
-        private Sunny.UI.UIComboBox cmb_Direction5;
-        private Sunny.UI.UIComboBox cmb_Direction4;
-        private Sunny.UI.UIComboBox cmb_Direction3;
-        private Sunny.UI.UIComboBox cmb_Direction2;
-        private Sunny.UI.UIComboBox cmb_Direction1;
-        private Sunny.UI.UIComboBox cmb_Direction_All;
 
         private void cmb_Direction_All_DropDownClosed(object sender, EventArgs e)
         {
@@ -43,9 +24,9 @@ namespace CALNEMEX
             // bound to Direction values; a null or differently typed value throws here.
             Direction temp = (Direction)cmb_Direction_All.SelectedValue;
 
-            // C, R and T copy the overall choice into all six channel selectors and lock them; any
+            // Both, Go and Come copy the overall choice into all six channel selectors and lock them; any
             // other choice only unlocks them and leaves their current values unchanged.
-            if (temp == Direction.C || temp == Direction.R || temp == Direction.T)
+            if (temp == Direction.Both || temp == Direction.Go || temp == Direction.Come)
             {
                 cmb_Direction1.Enabled = false;
                 cmb_Direction2.Enabled = false;

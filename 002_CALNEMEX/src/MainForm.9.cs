@@ -9,24 +9,14 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
-using TcpServerDemo;
-using CALNEMEX.Events;
-using CALNEMEX.Events.Radar;
-using CALNEMEX.Events.Snapshot;
-using CALNEMEX.Util;
-using CALNEMEX.UI_Utility;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using System.Xml.Serialization;
 using LanguageLib;
-using INIFileParser;
-using SunnyUI.Common;
 using AForge.Controls;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using CALNEMEX.PTController;
 using NetTopologySuite.Operation.Linemerge;
-using CALNEMEX.Dispatcher;
 
 namespace CALNEMEX
 {

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using CALNEMEX.Attennuator;
-using CALNEMEX.FrequencySpetrum;
 using CALNEMEX.Radar;
 using CALNEMEX.Tools;
-using CALNEMEX.Jaldaro;
 using LanguageLib;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 

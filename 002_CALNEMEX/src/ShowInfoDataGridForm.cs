@@ -7,7 +7,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 using CALNEMEX.Model;
-using CALNEMEX.Utility;
 
 namespace CALNEMEX
 {

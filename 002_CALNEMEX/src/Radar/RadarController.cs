@@ -140,7 +140,7 @@ namespace CALNEMEX.Radar
             return bResult;
         }
 
-        public bool SendCMD(int code, List<byte> list)
+        public bool SendCMD(int code, List<byte> list = null)
         {
             bool bResult = false;
             try

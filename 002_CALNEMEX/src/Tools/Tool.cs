@@ -21,7 +21,7 @@ namespace CALNEMEX.Tools
     /// Static helpers for the forms: numeric input filters, serial port lists, address checks,
     /// checksums, circle–line geometry and reflection-based comparison.
     /// </summary>
-    public class Tool
+    public static class Tool
     {
         /// <summary>
         /// Win32 call used by ClearMemory; passing -1 for both sizes asks Windows to trim the
@@ -380,7 +380,7 @@ namespace CALNEMEX.Tools
             return true;
         }
 
-        public static bool IsIP(string ip)
+        public static bool IsIP(this string ip)
         {
             if (IsNullOrEmpty(ip))
             {
@@ -757,7 +757,7 @@ namespace CALNEMEX.Tools
         /// </summary>
         /// <param name="macAddress"></param>
         /// <returns></returns>
-        public static bool ValidateMacAddress(string macAddress)
+        public static bool ValidateMacAddress(this string macAddress)
         {
             // 匹配 MAC 地址的正则表达式
             string pattern = @"^([0-9A-Fa-f]{2}[:]){5}([0-9A-Fa-f]{2})$";
@@ -836,7 +836,7 @@ namespace CALNEMEX.Tools
             return false;
         }
 
-        public static bool AreInSameSubnet(IPAddress ipAddress, IPAddress gateway, IPAddress subnetMask)
+        public static bool AreInSameSubnet(this IPAddress ipAddress, IPAddress gateway, IPAddress subnetMask)
         {
             // 将IP地址转换为字节数组
             byte[] ipAddressBytes = ipAddress.GetAddressBytes();

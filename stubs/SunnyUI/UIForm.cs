@@ -1,0 +1,138 @@
+// Part of the stand-in for the Sunny.UI control library (not the real library): the UIForm base form.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Sunny.UI
+{
+    /// <summary>A Form with a 35-px title band painted in the client area, Sunny-style dialogs and short-lived tips.</summary>
+    public class UIForm : Form
+    {
+        private const int TitleHeight = 35;
+
+        public UIForm()
+        {
+            Padding = new Padding(0, TitleHeight, 0, 0);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public Font TitleFont { get; set; }
+        public Rectangle ZoomScaleRect { get; set; }
+        public bool EscClose { get; set; }
+        public bool ShowDragStretch { get; set; }
+        public bool StyleCustomMode { get; set; }
+        public StringAlignment TextAlignment { get; set; }
+        public UIStyle Style { get; set; }
+        /// <summary>Shows a menu button at the right of the title band that opens <see cref="ExtendMenu"/>.</summary>
+        public bool ExtendBox { get; set; }
+        public UIContextMenuStrip ExtendMenu { get; set; }
+
+        private Rectangle ExtendRect => new Rectangle(ClientSize.Width - TitleHeight, 0, TitleHeight, TitleHeight);
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var g = e.Graphics;
+            using (var band = new SolidBrush(Color.FromArgb(80, 160, 255)))
+                g.FillRectangle(band, 0, 0, ClientSize.Width, TitleHeight);
+            using (var sf = new StringFormat { Alignment = TextAlignment, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
+            {
+                g.DrawString(Text, TitleFont ?? Font, Brushes.White, new RectangleF(6, 0, ClientSize.Width - 12 - (ExtendBox ? TitleHeight : 0), TitleHeight), sf);
+                sf.Alignment = StringAlignment.Center;
+                if (ExtendBox) g.DrawString("▼", Font, Brushes.White, ExtendRect, sf);
+            }
+        }
+
+        // Mono paints a ToolStrip whose back colour is transparent (as the designers set it) black:
+        // a tool strip on the form gets the form's colour.
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is ToolStrip)
+                e.Control.BackColor = BackColor;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (ExtendBox && ExtendMenu != null && ExtendRect.Contains(e.Location))
+                ExtendMenu.Show(this, ExtendRect.Left, ExtendRect.Bottom);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (EscClose && keyData == Keys.Escape)
+            {
+                Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        public void ShowErrorDialog(string msg, bool words = false) => Dialog("Error", msg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+        public void ShowErrorDialog(string title, string msg, UIStyle style, bool showMask) => Dialog(title, msg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+        public void ShowWarningDialog(string msg, bool showMask = false) => Dialog("Warning", msg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+        /// <summary>Asks a yes/no question; true when the user answers Yes.</summary>
+        public bool ShowAskDialog(string title, string msg, UIStyle style = UIStyle.Blue) =>
+            Dialog(title, msg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+
+        private DialogResult Dialog(string title, string msg, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            if (InvokeRequired)
+                return (DialogResult)Invoke(new Func<DialogResult>(() => Dialog(title, msg, buttons, icon)));
+            return MessageBox.Show(this, msg, title, buttons, icon);
+        }
+
+        public void ShowSuccessTip(string text, int delay = 1000, bool floating = true) => ShowTip(text, delay, Color.FromArgb(110, 190, 40));
+
+        public void ShowErrorTip(string text, int delay = 1000, bool floating = true) => ShowTip(text, delay, Color.FromArgb(230, 80, 80));
+
+        public void ShowInfoTip(string text, int delay = 1000, bool floating = true) => ShowTip(text, delay, Color.FromArgb(80, 160, 255));
+
+        /// <summary>Shows a small borderless top-most window centred on the form for delay ms; never blocks, callable from any thread.</summary>
+        private void ShowTip(string text, int delay, Color back)
+        {
+            if (IsDisposed || !IsHandleCreated) return;
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => ShowTip(text, delay, back)));
+                return;
+            }
+            var tip = new TipForm { BackColor = back };
+            var label = new Label { AutoSize = true, Text = text, Font = Font, ForeColor = Color.White, Padding = new Padding(12, 8, 12, 8) };
+            tip.Controls.Add(label);
+            tip.ClientSize = label.PreferredSize;
+            tip.Location = PointToScreen(new Point((ClientSize.Width - tip.Width) / 2, (ClientSize.Height - tip.Height) / 2));
+            var timer = new Timer { Interval = Math.Max(delay, 1) };
+            timer.Tick += (s, e) =>
+            {
+                timer.Dispose();
+                if (!tip.IsDisposed) tip.Close();
+            };
+            tip.Show(this);
+            timer.Start();
+        }
+
+        private class TipForm : Form
+        {
+            public TipForm()
+            {
+                FormBorderStyle = FormBorderStyle.None;
+                StartPosition = FormStartPosition.Manual;
+                ShowInTaskbar = false;
+                TopMost = true;
+            }
+
+            protected override bool ShowWithoutActivation => true;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CALNEMEX.Camera;
+using Device_Tools;
+using LanguageLib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>VideoSetForm: the network camera login dialog ShowCamera opens for "Hikvision" and "Dahuatech".</summary>
+    public class VideoSetFormTests
+    {
+        /// <summary>Shows the dialog as ShowCamera does, types the fields and presses OK. Dialogs it raises meanwhile are
+        /// closed and their captions collected; the login dialog is closed if it is still open after OK.</summary>
+        static (DialogResult result, bool openAfterOk, List<string> dialogs) Run(VideoSetForm form, string ip, string port, string user)
+        {
+            var dialogs = new List<string>();
+            bool openAfterOk = false;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    dialogs.Add(other.Text);
+                    other.Close();
+                }
+            };
+            form.Shown += (s, e) =>
+            {
+                form.Controls["tb_IP"].Text = ip;
+                form.Controls["tb_Port"].Text = port;
+                form.Controls["tb_UserName"].Text = user;
+                form.Controls["tb_Password"].Text = "pw";
+                closer.Start();
+                ((Button)form.Controls["btn_OK"]).PerformClick();
+                closer.Stop();
+                openAfterOk = form.Visible && form.DialogResult != DialogResult.OK;
+                if (openAfterOk) form.Close();
+            };
+            var result = form.ShowDialog();
+            return (result, openAfterOk, dialogs);
+        }
+
+        [Fact]
+        public void Hikvision_LogsInAndStartsThePreviewIntoTheGivenWindow()
+        {
+            using (var picture = new PictureBox())
+            using (var form = new VideoSetForm { cb_Check = "Hikvision", controlHandle = picture.Handle })
+            {
+                var run = Run(form, "192.168.1.64", "8000", "admin");
+                Assert.Equal(DialogResult.OK, run.result);
+                Assert.Empty(run.dialogs);
+                Assert.True(form.str_UserID >= 0);
+                Assert.True(form.str_RealHandle >= 0);
+                var input = form.str_HiImput;
+                Assert.Equal("192.168.1.64", input.UserIP);
+                Assert.Equal(8000, input.UserPort);
+                new CameraPreview().Stop(form.str_UserID, form.str_RealHandle);
+            }
+        }
+
+        [Fact]
+        public void FailedLogin_ShowsTheErrorAndStaysOpen()
+        {
+            using (var picture = new PictureBox())
+            using (var form = new VideoSetForm { cb_Check = "Dahuatech", controlHandle = picture.Handle })
+            {
+                var run = Run(form, "192.168.1.108", "37777", "");
+                Assert.Equal(new[] { LanguageManager.Instance["Error"] }, run.dialogs);
+                Assert.True(run.openAfterOk);
+                Assert.NotEqual(DialogResult.OK, run.result);
+                Assert.Equal(IntPtr.Zero, form.str_Login);
+            }
+        }
+    }
+}
