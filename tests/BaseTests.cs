@@ -21,7 +21,7 @@ namespace Tests
         static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Norvito.config");
 
         /// <summary>Runs body on the test output's Norvito.config (optionally edited), then restores the file and the loaded settings.</summary>
-        static void WithConfig(Func<string, string> edit, Action body)
+        internal static void WithConfig(Func<string, string> edit, Action body)
         {
             byte[] saved = File.ReadAllBytes(ConfigFile);
             try
@@ -118,8 +118,8 @@ namespace Tests
                 Assert.Equal(50001, ParamsRead.RadarPort);
                 Assert.Equal("zh-CN", ParamsRead.Language);
             });
-            string text = File.ReadAllText(log);
-            Assert.Contains("[ERROR] ParamsRead Init Ex", text.Substring((int)Math.Min(before, text.Length)));
+            byte[] bytes = File.ReadAllBytes(log);
+            Assert.Contains("[ERROR] ParamsRead Init Ex", System.Text.Encoding.UTF8.GetString(bytes, (int)before, bytes.Length - (int)before));
         }
     }
 

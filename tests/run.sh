@@ -3,11 +3,14 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CALNEMEX.sln -nologo -v q
+# Mono's SerialPort needs the pty modem-line stand-in to open a socat pty (serial tests).
+mkdir -p stubs/PtyModemLines/bin
+gcc -shared -fPIC -o stubs/PtyModemLines/bin/libptymodem.so stubs/PtyModemLines/ptymodem.c -ldl
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 out=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/stubs/PtyModemLines/bin/libptymodem.so" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 # The runner's totals as one plain line: "N passed, N failed".
