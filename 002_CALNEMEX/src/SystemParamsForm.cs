@@ -47,8 +47,8 @@ namespace CALNEMEX
         private void btn_Write_Click(object sender, EventArgs e)
         {
             // Returns without saving when Tool.ControlChildIsEmpty reports an empty field on this
-            // form.
-            if (Tool.ControlChildIsEmpty(this)) return;
+            // form; it looks at direct children only, so the group and the panel holding the fields.
+            if (Tool.ControlChildIsEmpty(gb_SystemParams) || Tool.ControlChildIsEmpty(pan_Other)) return;
 
             int.TryParse(tb_ImageSize.Text, out int imageSize);
             int.TryParse(tb_Length.Text, out int tarLength);

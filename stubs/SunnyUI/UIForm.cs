@@ -43,13 +43,13 @@ namespace Sunny.UI
             }
         }
 
-        // Mono paints a ToolStrip whose back colour is transparent (as the designers set it) black:
-        // a tool strip on the form gets the form's colour.
+        // Under Mono a transparent tool strip (as the designers set them) on this form stays black with the
+        // manager's renderer; the professional renderer paints it.
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control is ToolStrip)
-                e.Control.BackColor = BackColor;
+            if (e.Control is ToolStrip strip)
+                strip.RenderMode = ToolStripRenderMode.Professional;
         }
 
         protected override void OnTextChanged(EventArgs e)

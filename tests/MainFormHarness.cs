@@ -1,0 +1,141 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CALNEMEX;
+using CALNEMEX.Tools;
+using LanguageLib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A MainForm running as Program.Main starts it, on its own STA thread, with the radar stand-in
+    /// in-process on a free port; optionally connected over TCP through btn_Start. Dispose closes
+    /// the window and the stand-in and restores Norvito.config and the loaded settings.
+    /// </summary>
+    public sealed class RunningMainForm : IDisposable
+    {
+        static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Norvito.config");
+        static Type baudEnum;
+        readonly byte[] savedConfig = File.ReadAllBytes(ConfigFile);
+        readonly StringWriter log = new StringWriter();
+        readonly Thread ui;
+        public readonly int Port = RadarLink.FreePort();
+        public readonly RadarStandIn.StandIn StandIn;
+        public MainForm Form { get; private set; }
+
+        /// <param name="editConfig">edits Norvito.config's text before start-up</param>
+        /// <param name="language">null: the config's Language</param>
+        public RunningMainForm(bool connect = true, Func<string, string> editConfig = null, string language = "zh-CN")
+        {
+            try
+            {
+                if (editConfig != null) File.WriteAllText(ConfigFile, editConfig(File.ReadAllText(ConfigFile)));
+                ConfigXML.Load("ChineseSimplified");
+                ParamsRead.Init();
+                INIFileController._DyBaudCOM = baudEnum ?? (baudEnum = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM",
+                    Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM")));
+                LanguageManager.Instance.ChangeLanguage(new CultureInfo(language ?? ParamsRead.Language));
+                StandIn = new RadarStandIn.StandIn(Port, null, null, TextWriter.Synchronized(log));
+                StandIn.Start();
+                var shown = new ManualResetEventSlim();
+                ui = new Thread(() =>
+                {
+                    Form = new MainForm();
+                    Form.Shown += (s, e) => shown.Set();
+                    Application.Run(Form);
+                }) { IsBackground = true };
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                Assert.True(shown.Wait(30000), "MainForm did not open");
+                if (connect) Connect();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>Types 127.0.0.1 and the stand-in's port, presses 连接 and waits for the version in the status bar.</summary>
+        public void Connect()
+        {
+            Ui(() => Get<RadioButton>("rb_NET").Checked = true);
+            SetText("tb_IP", "127.0.0.1");
+            SetText("tb_Port", Port.ToString());
+            Click("btn_Start");
+            WaitFor(() => Get<object>("radar") != null && Ui(() => Get<ToolStripItem>("status_FileVersion").Text.Contains("1.2.3")), "connected");
+        }
+
+        /// <summary>The stand-in's log so far (requests "&lt;- code [hex]", replies "-&gt; code [hex]").</summary>
+        public string Log => log.ToString();
+
+        /// <summary>The bytes the stand-in holds for the parameter group with this Set code.</summary>
+        public byte[] Held(int setCode) =>
+            ((System.Collections.Generic.Dictionary<int, byte[]>)typeof(RadarStandIn.StandIn).GetField("store", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(StandIn))[setCode];
+
+        /// <summary>A field of MainForm (private ones included) by name.</summary>
+        public T Get<T>(string name) =>
+            (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+
+        public void Ui(Action a) => Form.Invoke(a);
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+        public void SetText(string name, string text) => Ui(() => Get<Control>(name).Text = text);
+        public string Text(string name) => Ui(() => Get<Control>(name).Text);
+
+        /// <summary>Clicks a button on the UI thread without waiting, so a modal dialog it opens does not block the test.</summary>
+        public void Click(string name) => Form.BeginInvoke(new Action(() => Get<Button>(name).PerformClick()));
+
+        public static void WaitFor(Func<bool> done, string what, int timeout = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < timeout, "timed out waiting for " + what);
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The texts of the tip windows (Sunny's ShowSuccessTip/ShowErrorTip) and dialogs open now.</summary>
+        public string[] Shown() => Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Form)
+            .Select(f => f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? DialogText(f)).ToArray());
+
+        public void WaitTip(string text, int timeout = 5000) =>
+            WaitFor(() => Shown().Contains(text), $"tip \"{text}\" (open: {string.Join(" | ", Shown())})", timeout);
+
+        /// <summary>Waits for a dialog (MessageBox) showing text and closes it.</summary>
+        public void WaitDialog(string text, int timeout = 5000)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => DialogText(f) == text))) != null,
+                $"dialog \"{text}\" (open: {string.Join(" | ", Shown())})", timeout);
+            Ui(() => dialog.Close());
+        }
+
+        /// <summary>A MessageBox's text: Mono's message box paints it from a private string field.</summary>
+        static string DialogText(Form f) =>
+            (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
+
+        public void Dispose()
+        {
+            try
+            {
+                if (Form != null && !Form.IsDisposed) Form.BeginInvoke(new Action(() => Form.Close()));
+                ui?.Join(10000);
+                StandIn?.Dispose();
+            }
+            finally
+            {
+                File.WriteAllBytes(ConfigFile, savedConfig);
+                ConfigXML.Load();
+                ParamsRead.Init();
+                LanguageManager.Instance.ChangeLanguage(new CultureInfo("zh-CN"));
+            }
+        }
+    }
+}
