@@ -109,12 +109,13 @@ namespace Tests
                 ParamsRead.Init();
                 ParamsRead.RadarIP = "127.0.0.1";
                 ParamsRead.RadarPort = port;
-                Assert.Empty(RadarSearchForm.Search());
+                // Serial ports are searched too; a radar on a pty of this machine may answer there.
+                Assert.DoesNotContain(RadarSearchForm.Search(), f => f.StartsWith("TCP"));
                 using (var standIn = new RadarStandIn.StandIn(port, null, null, TextWriter.Null))
                 {
                     standIn.Start();
-                    string found = Assert.Single(RadarSearchForm.Search());
-                    Assert.StartsWith($"TCP 127.0.0.1 {port}  ", found);
+                    string found = Assert.Single(RadarSearchForm.Search(), f => f.StartsWith("TCP"));
+                    Assert.StartsWith($"TCP 127.0.0.1 {port}  1.", found);
                 }
             });
         }
