@@ -18,20 +18,22 @@ namespace Tests
     /// in-process on a free port; optionally connected over TCP through btn_Start. Dispose closes
     /// the window and the stand-in and restores Norvito.config and the loaded settings.
     /// </summary>
-    public sealed class RunningMainForm : IDisposable
+    public class RunningMainForm : IDisposable
     {
         static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Norvito.config");
         static Type baudEnum;
         readonly byte[] savedConfig = File.ReadAllBytes(ConfigFile);
         readonly StringWriter log = new StringWriter();
         readonly Thread ui;
+        readonly System.Collections.Generic.HashSet<Form> seenTips = new System.Collections.Generic.HashSet<Form>();
         public readonly int Port = RadarLink.FreePort();
         public readonly RadarStandIn.StandIn StandIn;
         public MainForm Form { get; private set; }
 
         /// <param name="editConfig">edits Norvito.config's text before start-up</param>
         /// <param name="language">null: the config's Language</param>
-        public RunningMainForm(bool connect = true, Func<string, string> editConfig = null, string language = "zh-CN")
+        /// <param name="serialDevice">the stand-in also serves this serial line (a socat pty end)</param>
+        public RunningMainForm(bool connect = true, Func<string, string> editConfig = null, string language = "zh-CN", string serialDevice = null)
         {
             try
             {
@@ -41,7 +43,7 @@ namespace Tests
                 INIFileController._DyBaudCOM = baudEnum ?? (baudEnum = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM",
                     Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM")));
                 LanguageManager.Instance.ChangeLanguage(new CultureInfo(language ?? ParamsRead.Language));
-                StandIn = new RadarStandIn.StandIn(Port, null, null, TextWriter.Synchronized(log));
+                StandIn = new RadarStandIn.StandIn(Port, serialDevice, null, TextWriter.Synchronized(log));
                 StandIn.Start();
                 var shown = new ManualResetEventSlim();
                 ui = new Thread(() =>
@@ -88,8 +90,34 @@ namespace Tests
         public void SetText(string name, string text) => Ui(() => Get<Control>(name).Text = text);
         public string Text(string name) => Ui(() => Get<Control>(name).Text);
 
-        /// <summary>Clicks a button on the UI thread without waiting, so a modal dialog it opens does not block the test.</summary>
-        public void Click(string name) => Form.BeginInvoke(new Action(() => Get<Button>(name).PerformClick()));
+        /// <summary>Sets a control as the user would: a bound combo by value, another combo by index, a check box by bool, else the text.</summary>
+        public void Set(string name, object value) => Ui(() =>
+        {
+            Control c = Get<Control>(name);
+            if (c is ComboBox cb && cb.DataSource != null) cb.SelectedValue = value;
+            else if (c is ComboBox cb2) cb2.SelectedIndex = (int)value;
+            else if (c is CheckBox ck) ck.Checked = (bool)value;
+            else c.Text = value.ToString();
+        });
+
+        /// <summary>What a control shows, in Set's terms.</summary>
+        public object Value(string name) => Ui(() =>
+        {
+            Control c = Get<Control>(name);
+            return c is ComboBox cb ? (cb.DataSource != null ? cb.SelectedValue : cb.SelectedIndex) : c is CheckBox ck ? ck.Checked : (object)c.Text;
+        });
+
+        /// <summary>
+        /// Clicks a button on the UI thread without waiting, so a modal dialog it opens does not block the test;
+        /// first brings up its tab page as the user would (PerformClick ignores a button that cannot be seen).
+        /// </summary>
+        public void Click(string name) => Form.BeginInvoke(new Action(() =>
+        {
+            Button b = Get<Button>(name);
+            for (Control p = b; p != null; p = p.Parent)
+                if (p is TabPage page && p.Parent is TabControl tabs) tabs.SelectedTab = page;
+            b.PerformClick();
+        }));
 
         public static void WaitFor(Func<bool> done, string what, int timeout = 5000)
         {
@@ -105,8 +133,11 @@ namespace Tests
         public string[] Shown() => Ui(() => Application.OpenForms.Cast<Form>().Where(f => f != Form)
             .Select(f => f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? DialogText(f)).ToArray());
 
+        /// <summary>Waits for a tip showing text that no earlier WaitTip matched.</summary>
         public void WaitTip(string text, int timeout = 5000) =>
-            WaitFor(() => Shown().Contains(text), $"tip \"{text}\" (open: {string.Join(" | ", Shown())})", timeout);
+            WaitFor(() => Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && !seenTips.Contains(f)
+                && f.Controls.OfType<Label>().Any(l => l.Text == text)) is Form t && seenTips.Add(t)),
+                $"tip \"{text}\" (open: {string.Join(" | ", Shown())})", timeout);
 
         /// <summary>Waits for a dialog (MessageBox) showing text and closes it.</summary>
         public void WaitDialog(string text, int timeout = 5000)

@@ -361,7 +361,7 @@ namespace CALNEMEX
                 string.Compare(tcp.TcpMask, SetTemp.TcpMask) == 0 &&
                 string.Compare(tcp.TcpGateway, SetTemp.TcpGateway) == 0 &&
                 tcp.TcpAdcPort == SetTemp.TcpAdcPort &&
-                string.Compare(tcp.MacAddress, SetTemp.MacAddress) == 0)
+                string.Compare(tcp.MacAddress, SetTemp.MacAddress, true) == 0)
             {
                 return true;
             }

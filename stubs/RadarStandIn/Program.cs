@@ -249,7 +249,7 @@ namespace RadarStandIn
                 byte[] frame = Frame(0x88, payload.ToArray());
                 lock (sessions)
                     foreach (Session s in sessions.Where(a => a.Streaming && !a.Boot))
-                        s.Send(frame, null);
+                        s.Stream(frame);
             }
         }
 
@@ -434,6 +434,18 @@ namespace RadarStandIn
         }
 
         public void Reply(int code, params byte[] data) => Send(StandIn.Frame(code, data), $"{code} [{StandIn.Hex(data)}]");
+
+        int streaming;
+
+        /// <summary>
+        /// An unasked frame, sent off the caller's thread: as from a UART with nobody listening, it is dropped
+        /// while the previous one is still stuck in the line (a pty nobody reads blocks the writer).
+        /// </summary>
+        public void Stream(byte[] frame)
+        {
+            if (Interlocked.CompareExchange(ref streaming, 1, 0) == 0)
+                ThreadPool.QueueUserWorkItem(_ => { Send(frame, null); streaming = 0; });
+        }
 
         bool Request()
         {

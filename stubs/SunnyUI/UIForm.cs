@@ -28,6 +28,8 @@ namespace Sunny.UI
         public UIContextMenuStrip ExtendMenu { get; set; }
 
         private Rectangle ExtendRect => new Rectangle(ClientSize.Width - TitleHeight, 0, TitleHeight, TitleHeight);
+        // The close box (ControlBox): left of the ▼ when there is one, else at the right.
+        private Rectangle CloseRect => new Rectangle(ClientSize.Width - TitleHeight * (ExtendBox ? 2 : 1), 0, TitleHeight, TitleHeight);
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -40,6 +42,7 @@ namespace Sunny.UI
                 g.DrawString(Text, TitleFont ?? Font, Brushes.White, new RectangleF(6, 0, ClientSize.Width - 12 - (ExtendBox ? TitleHeight : 0), TitleHeight), sf);
                 sf.Alignment = StringAlignment.Center;
                 if (ExtendBox) g.DrawString("▼", Font, Brushes.White, ExtendRect, sf);
+                if (ControlBox) g.DrawString("×", Font, Brushes.White, CloseRect, sf);
             }
         }
 
@@ -63,6 +66,8 @@ namespace Sunny.UI
             base.OnMouseClick(e);
             if (ExtendBox && ExtendMenu != null && ExtendRect.Contains(e.Location))
                 ExtendMenu.Show(this, ExtendRect.Left, ExtendRect.Bottom);
+            else if (ControlBox && CloseRect.Contains(e.Location))
+                Close();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

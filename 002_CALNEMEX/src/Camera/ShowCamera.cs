@@ -198,6 +198,8 @@ namespace CALNEMEX.Camera
                             str_HiImput = m.str_HiImput;
                             str_camera_usb = cameraStr;
                         }
+                        // Mono's Form finalizer lays out a closed dialog still owning its message box, on the finalizer thread (crash)
+                        m.Dispose();
                     }
                     else if (string.Compare("Dahuatech", cameraStr, true) == 0)
                     {
@@ -212,6 +214,7 @@ namespace CALNEMEX.Camera
                             str_DaImput = videoSetForm.str_DaImput;
                             str_camera_usb = cameraStr;
                         }
+                        videoSetForm.Dispose();
                     }
                     else
                     {
