@@ -325,6 +325,8 @@ namespace CALNEMEX
                 connType_CheckedChanged(null, null);
                 //COM端口
                 cbb_Baud.SelectedIndex = cbb_Baud.Items.IndexOf(ParamsRead.COM_Baud.ToString());
+                tb_IP.Text = ParamsRead.RadarIP;
+                tb_Port.Text = ParamsRead.RadarPort.ToString();
                 //图形绘制参数
                 tb_H_Min.Text = ParamsRead.XMin.ToString() ?? "";
                 tb_H_Max.Text = ParamsRead.XMax.ToString() ?? "";
