@@ -264,8 +264,10 @@ namespace Tests
             {
                 var styles = w.Get<UIStyleManager>("StyleManager");
                 Assert.Equal(UIStyle.Purple, styles.Style);
+                Assert.Equal(UIStyle.Purple, w.Ui(() => w.Form.Style));
                 w.Ui(() => w.Get<ToolStripMenuItem>("ts_Theme").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "LayuiGreen").PerformClick());
                 Assert.Equal(UIStyle.LayuiGreen, styles.Style);
+                Assert.Equal(UIStyle.LayuiGreen, w.Ui(() => w.Form.Style));
                 Assert.Contains("<set key=\"FormStyle\" value=\"LayuiGreen\" />", Config);
             }
         }

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Sunny.UI
@@ -209,13 +210,25 @@ namespace Sunny.UI
         public UIToolTip(IContainer container) : base(container) { }
     }
 
-    /// <summary>Keeps the chosen style; there is no theming engine.</summary>
+    /// <summary>Setting Style gives it to every open UIForm; a UIForm created later starts in the style last set.</summary>
     public class UIStyleManager : Component
     {
+        internal static UIStyle Current = UIStyle.Blue;
+        private UIStyle style = Current;
+
         public UIStyleManager() { }
         public UIStyleManager(IContainer container) => container.Add(this);
 
-        public UIStyle Style { get; set; }
+        public UIStyle Style
+        {
+            get => style;
+            set
+            {
+                style = Current = value;
+                foreach (var form in Application.OpenForms.OfType<UIForm>().ToList())
+                    form.Style = value;
+            }
+        }
     }
 
     /// <summary>Folder picker over FolderBrowserDialog.</summary>

@@ -1,5 +1,7 @@
-// Part of the stand-in for the Sunny.UI control library (not the real library): the UIForm base form.
+// Part of the stand-in for the Sunny.UI control library (not the real library): the UIForm base form, with its
+// title band painted in its style's main colour (UIStyleManager gives a set style to every open UIForm).
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +11,24 @@ namespace Sunny.UI
     public class UIForm : Form
     {
         private const int TitleHeight = 35;
+
+        // The title band's colour for each style of UIStyles.PopularStyles(); any other style paints Blue's.
+        private static readonly Dictionary<UIStyle, Color> MainColors = new Dictionary<UIStyle, Color>
+        {
+            [UIStyle.Blue] = Color.FromArgb(80, 160, 255),
+            [UIStyle.Green] = Color.FromArgb(110, 190, 40),
+            [UIStyle.Orange] = Color.FromArgb(220, 150, 40),
+            [UIStyle.Red] = Color.FromArgb(230, 80, 80),
+            [UIStyle.Gray] = Color.FromArgb(140, 140, 140),
+            [UIStyle.Purple] = Color.FromArgb(150, 90, 210),
+            [UIStyle.LayuiGreen] = Color.FromArgb(0, 150, 136),
+            [UIStyle.LayuiRed] = Color.FromArgb(255, 87, 34),
+            [UIStyle.LayuiOrange] = Color.FromArgb(255, 184, 0),
+            [UIStyle.DarkBlue] = Color.FromArgb(20, 50, 110),
+            [UIStyle.Black] = Color.FromArgb(40, 40, 40),
+        };
+
+        private UIStyle style = UIStyleManager.Current;
 
         public UIForm()
         {
@@ -22,7 +42,17 @@ namespace Sunny.UI
         public bool ShowDragStretch { get; set; }
         public bool StyleCustomMode { get; set; }
         public StringAlignment TextAlignment { get; set; }
-        public UIStyle Style { get; set; }
+        /// <summary>Starts as the style last set on a UIStyleManager; repaints the title band when set.</summary>
+        public UIStyle Style
+        {
+            get => style;
+            set
+            {
+                style = value;
+                Invalidate();
+            }
+        }
+
         /// <summary>Shows a menu button at the right of the title band that opens <see cref="ExtendMenu"/>.</summary>
         public bool ExtendBox { get; set; }
         public UIContextMenuStrip ExtendMenu { get; set; }
@@ -35,7 +65,7 @@ namespace Sunny.UI
         {
             base.OnPaint(e);
             var g = e.Graphics;
-            using (var band = new SolidBrush(Color.FromArgb(80, 160, 255)))
+            using (var band = new SolidBrush(MainColors.TryGetValue(Style, out Color main) ? main : MainColors[UIStyle.Blue]))
                 g.FillRectangle(band, 0, 0, ClientSize.Width, TitleHeight);
             using (var sf = new StringFormat { Alignment = TextAlignment, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
             {
