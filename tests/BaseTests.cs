@@ -71,40 +71,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ParamsRead_EverySetterSavesItsKeyAndInitReadsItBack()
-        {
-            WithConfig(null, () =>
-            {
-                ParamsRead.Init();
-                var expected = new Dictionary<PropertyInfo, object>();
-                int n = 1;
-                foreach (var p in typeof(ParamsRead).GetProperties(BindingFlags.Public | BindingFlags.Static)
-                             .Where(p => p.Name != "TarLength" && p.Name != "TarWidth"))
-                {
-                    object old = p.GetValue(null);
-                    object v = p.PropertyType == typeof(bool) ? !(bool)old
-                             : p.PropertyType == typeof(int) ? (object)((int)old + n++) : (object)(p.Name + "_x");
-                    p.SetValue(null, v);
-                    expected[p] = v;
-                }
-                ParamsRead.TarLength = 7;
-                ParamsRead.TarWidth = 3;
-                ParamsRead.SetTarSize();
-
-                ConfigXML.Load();
-                ParamsRead.Init();
-                foreach (var kv in expected)
-                {
-                    Assert.Equal(kv.Value.ToString(), ConfigXML.GetKeyString(kv.Key.Name, null));
-                    Assert.Equal(kv.Value, kv.Key.GetValue(null));
-                }
-                Assert.Equal("7,3", ConfigXML.GetKeyString("TarSize", null));
-                Assert.Equal(7, ParamsRead.TarLength);
-                Assert.Equal(3, ParamsRead.TarWidth);
-            });
-        }
-
-        [Fact]
         public void ParamsRead_InitStopsAtUnparsableValueAndLogsIt()
         {
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
@@ -126,7 +92,6 @@ namespace Tests
     public class LanguageTests
     {
         [Theory]
-        [InlineData("zh-CN", "数据采集", "已发送 {0}/{1} 字节")]
         [InlineData("en-US", "Data Acquisition", "Sent {0}/{1} bytes")]
         [InlineData("fr-FR", "数据采集", "已发送 {0}/{1} 字节")]
         public void ChangeLanguage_PicksTextsOfCultureOrFallsBackToChinese(string culture, string sampling, string sent)

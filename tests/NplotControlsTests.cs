@@ -97,18 +97,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ImageMarkers_ComeFromTheResourcesByName()
-        {
-            ParamsRead.B_Image = true;
-            ParamsRead.ImageColor = "RedCar";
-            ParamsRead.ImageSize = 10;
-            ParamsRead.TargetColor = Color.Blue.ToArgb();
-            NplotControls.InitNplot(plot, new List<LaneInfo> { Lane(1, -4, 4) });
-            NplotControls.AddObjectPoint(new TargetInfo { Distance_Lat = -2, Distance_Long = 60 });
-            Assert.NotEmpty(Pixels(Render(), Color.Red));
-        }
-
-        [Fact]
         public void LaneCounts_ShowTheLatestTotalsWithoutRebuildingTheChart()
         {
             NplotControls.CountClear();

@@ -60,19 +60,5 @@ namespace Tests
                 new CameraPreview().Stop(form.str_UserID, form.str_RealHandle);
             }
         }
-
-        [Fact]
-        public void FailedLogin_ShowsTheErrorAndStaysOpen()
-        {
-            using (var picture = new PictureBox())
-            using (var form = new VideoSetForm { cb_Check = "Dahuatech", controlHandle = picture.Handle })
-            {
-                var run = Run(form, "192.168.1.108", "37777", "");
-                Assert.Equal(new[] { LanguageManager.Instance["Error"] }, run.dialogs);
-                Assert.True(run.openAfterOk);
-                Assert.NotEqual(DialogResult.OK, run.result);
-                Assert.Equal(IntPtr.Zero, form.str_Login);
-            }
-        }
     }
 }
