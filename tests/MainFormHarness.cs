@@ -25,6 +25,8 @@ namespace Tests
         readonly byte[] savedConfig = File.ReadAllBytes(ConfigFile);
         readonly StringWriter log = new StringWriter();
         readonly Thread ui;
+        ApplicationContext context;
+        Control pump;
         readonly System.Collections.Generic.HashSet<Form> seenTips = new System.Collections.Generic.HashSet<Form>();
         public readonly int Port = RadarLink.FreePort();
         public readonly RadarStandIn.StandIn StandIn;
@@ -48,9 +50,13 @@ namespace Tests
                 var shown = new ManualResetEventSlim();
                 ui = new Thread(() =>
                 {
+                    pump = new Control();
+                    pump.CreateControl();
                     Form = new MainForm();
                     Form.Shown += (s, e) => shown.Set();
-                    Application.Run(Form);
+                    Application.Run(context = new ApplicationContext(Form));
+                    context.MainForm?.Dispose();
+                    pump.Dispose();
                 }) { IsBackground = true };
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.Start();
@@ -157,7 +163,18 @@ namespace Tests
             try
             {
                 if (Form != null && !Form.IsDisposed) Form.BeginInvoke(new Action(() => Form.Close()));
-                ui?.Join(10000);
+                if (ui != null && !ui.Join(3000))
+                {
+                    // Mono's loop can miss the quit of a window that closed and went at once; left running it would
+                    // race the next window over the X connection. The quit is posted to a new window of that thread.
+                    pump.BeginInvoke(new Action(() =>
+                    {
+                        context.MainForm = new Form();
+                        _ = context.MainForm.Handle;
+                        context.ExitThread();
+                    }));
+                    ui.Join(10000);
+                }
                 StandIn?.Dispose();
             }
             finally
