@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 6, jobs 5-8, 11, 12: modes, restart/reset, targets, calibration, acquisition output, theme and system settings, from the running window.</summary>
+    /// <summary>Issue 6, jobs 5-8, 11, 12: modes, restart/reset, the static-target tip, targets, calibration, acquisition output, theme and system settings, from the running window.</summary>
     public class MainFormJobs2Tests
     {
         static string L(string key) => LanguageManager.Instance[key];
@@ -104,6 +104,13 @@ namespace Tests
                 Assert.Single(Regex.Matches(w.Log, "<- 104 "));
                 Assert.Equal(0, w.Held(171)[0]);
             }
+        }
+
+        [Fact]
+        public void StaticTargetFrame_ShowsTheStaticTargetTip()
+        {
+            using (var w = new RunningMainForm())
+                Tip(w, L("RadarStaticTargetDetectSuccess"), () => CALNEMEX.Radar.RadarProtocol.AnalysisFrame(CALNEMEX.Radar.RadarProtocol.PackageFrame(138, new List<byte> { 1 })));
         }
 
         [Fact]
