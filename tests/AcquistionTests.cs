@@ -102,6 +102,67 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosingTheFormWhileRecording_ClosesTheAdcConnection()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "acq-close-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var adc = new TcpListener(IPAddress.Loopback, 0);
+            adc.Start();
+            try
+            {
+                GloabClass.formStyle = "Blue";
+                GloabClass.TcpIp = "127.0.0.1";
+                GloabClass.TcpPort = ((IPEndPoint)adc.LocalEndpoint).Port.ToString();
+                ConfigHelper.SavePath = dir;
+                using (var form = new AcquistionDataForm())
+                {
+                    form.Show();
+                    ((Button)typeof(AcquistionDataForm).GetField("btn_Acquisition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    using (TcpClient tool = adc.AcceptTcpClient())
+                    {
+                        form.Close();
+                        tool.ReceiveTimeout = 5000;
+                        Assert.Equal(0, tool.GetStream().Read(new byte[1], 0, 1));
+                    }
+                }
+            }
+            finally
+            {
+                adc.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void Udp_AThrowingHandlerOrAnEmptyDatagramDoesNotEndReceiving_StopDoes()
+        {
+            int port;
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            var got = new System.Collections.Concurrent.BlockingCollection<byte[]>();
+            using (var server = new UdpServer(new IPEndPoint(IPAddress.Loopback, port), new IPEndPoint(IPAddress.Any, 0)))
+            using (var peer = new UdpClient())
+            {
+                server.DataReceive += (ep, d) => { got.Add(d); if (d[0] == 1) throw new InvalidOperationException("handler fault"); };
+                Action<byte[]> send = d => peer.Send(d, d.Length, new IPEndPoint(IPAddress.Loopback, port));
+                server.Start();
+                send(new byte[] { 1 });
+                send(new byte[0]);
+                send(new byte[] { 2 });
+                Assert.True(got.TryTake(out byte[] first, 3000));
+                Assert.True(got.TryTake(out byte[] second, 3000));
+                Assert.Equal(new[] { new byte[] { 1 }, new byte[] { 2 } }, new[] { first, second });
+                server.Stop();
+                send(new byte[] { 3 });
+                Assert.False(got.TryTake(out _, 500));
+                server.Start();
+                send(new byte[] { 4 });
+                Assert.True(got.TryTake(out byte[] after, 3000));
+                Assert.Equal(new byte[] { 4 }, after);
+            }
+        }
+
+        [Fact]
         public void Cutting_DropsJunkJoinsSplitFramesAndSplitsSeveralInOneRead()
         {
             // Payloads hold the head and tail bytes, so only the length field may decide where a frame ends.

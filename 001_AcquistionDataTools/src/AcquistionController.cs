@@ -22,7 +22,9 @@ namespace AcquistionData_Tools
         {
             try
             {
-                // Drop bytes from an earlier session so they are not joined to new data.
+                // Close a listener left by an earlier Start, and drop bytes from that session so
+                // they are not joined to new data.
+                Stop();
                 buffer.Clear();
                 udpListener = new Connection.UdpListener(iPEndPoint, iPEndPointRemote);
                 udpListener.AcquistionDataReceived += UdpListener_AcquistionDataReceived;
@@ -56,24 +58,26 @@ namespace AcquistionData_Tools
                 do
                 {
                     mark = false;
-                    data = buffer.ToArray();
+                    lock (lockObj)
+                        data = buffer.ToArray();
+                    int taken = data.Length;
                     List<byte> frame = null;
-                    // The parser receives data by ref, and whatever it leaves there replaces the
-                    // buffer on both branches, so it decides which bytes are consumed.
+                    // The parser receives data by ref and leaves there the tail it has not consumed;
+                    // on both branches only the consumed head is removed from the buffer, so bytes
+                    // appended by another chunk meanwhile stay.
                     if (_protocol.GetFullFrame(ref data, out frame))
                     {
                         //remove buffer data
                         lock (lockObj)
                         {
-                            buffer.Clear();
-                            buffer.AddRange(data);
+                            buffer.RemoveRange(0, taken - data.Length);
                         }
                         mark = true;
                         try
                         {
                             // A listener that throws is only logged; the loop still goes on to
                             // extract the remaining frames.
-                            acqustionDataEvent.Invoke(frame);
+                            acqustionDataEvent?.Invoke(frame);
                             frame = null;
                         }
                         catch (Exception ex)
@@ -86,8 +90,7 @@ namespace AcquistionData_Tools
                         //remove buffer data
                         lock (lockObj)
                         {
-                            buffer.Clear();
-                            buffer.AddRange(data);
+                            buffer.RemoveRange(0, taken - data.Length);
                         }
                     }
 

@@ -191,7 +191,8 @@ namespace AcquistionData_Tools
                         // lost. The copy is taken because the list is cleared right after while
                         // the task is still writing.
                         byte[] dataList = fileDataPack.ToArray();                        
-                        Task.Run(() => { SaveDateToFile(dataList); });
+                        SaveDataToFile writer = toFile;
+                        Task.Run(() => { SaveDateToFile(dataList, writer); });
                         fileDataPack.Clear();
                     }
                 }
@@ -224,7 +225,8 @@ namespace AcquistionData_Tools
                     // Here the copy is taken outside the lock and the clear inside it, so copy and
                     // clear are not one locked step.
                     byte[] dataList = fileDataPack.ToArray();                    
-                    Task.Run(() => { SaveDateToFile(dataList); });
+                    SaveDataToFile writer = toFile;
+                    Task.Run(() => { SaveDateToFile(dataList, writer); });
                     lock (lockObj)
                     {
                         fileDataPack.Clear();
@@ -241,13 +243,13 @@ namespace AcquistionData_Tools
         /// </summary>
         static object lockObj = new object();
         /// <summary>
-        /// Runs on a thread-pool task; it reads toFile when it runs, after stop may already have
-        /// set it to null.
+        /// Runs on a thread-pool task with the writer taken when the batch was handed on, so a
+        /// stop that sets toFile to null meanwhile does not lose the batch.
         /// </summary>
-        private void SaveDateToFile(byte[] dataList)
+        private void SaveDateToFile(byte[] dataList, SaveDataToFile writer)
         {
 
-            toFile.SaveData(dataList);
+            writer.SaveData(dataList);
         }
 
         #endregion
@@ -312,13 +314,18 @@ namespace AcquistionData_Tools
                 controller.acqustionDataEvent -= Controller_acqustionDataEvent;
             }
             controller = null;
+            // Closing while recording releases the ADC connection as the stop click does.
+            tcplister?.Dispose();
+            tcplister = null;
+            tcpClient?.Dispose();
+            tcpClient = null;
         }
 
         /// <summary>
         /// Takes a boxed bool: true sends 1 in the command, false sends 0. Drains pending input,
         /// sends a 7-byte frame, then polls up to about 2000 ms (after a 500 ms pause) for the
-        /// matching 7-byte reply. The connection is always closed and a tip shown, with an empty
-        /// message unless a match was found.
+        /// matching 7-byte reply. The connection is always closed and a tip shown: the opened or
+        /// closed text on a match, the connection failure text on an exception, else empty.
         /// </summary>
         private void UpgradeTCP(object b)
         {
@@ -338,8 +345,8 @@ namespace AcquistionData_Tools
                 List<byte> sendOrder = new List<byte>()
                                 { 0xdb, 0x82, 0x00, 0x07, enterOrExit, 0x00, 0xdc };
                 // Fills the checksum slot, second to last of the 7 bytes, just before the trailing
-                // end byte.
-                sendOrder[sendOrder.Count - 2] = GetCheckSum(readData, 1, readData.Count - 2);
+                // end byte, with the sum of the bytes between the head and the checksum.
+                sendOrder[sendOrder.Count - 2] = GetCheckSum(sendOrder, 1, sendOrder.Count - 3);
                 tcp.Write(sendOrder, 0, sendOrder.Count);
                 Thread.Sleep(500);
                 bool success = false;
@@ -365,7 +372,7 @@ namespace AcquistionData_Tools
                                || temp[2] != 0x00
                                || temp[3] != 0x07
                                || temp[4] != enterOrExit
-                               || temp[5] != GetCheckSum(readData, 1, 5)
+                               || temp[5] != GetCheckSum(temp, 1, 4)
                                || temp[6] != 0xdc)
                             {
                                 temp.RemoveAt(0);
@@ -392,8 +399,10 @@ namespace AcquistionData_Tools
 
                 } while (true);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("UpgradeTCP Ex\r\n" + ex.ToString());
+                msg = LanguageManager.Instance["ErrorInfo5"];
                 return;
             }
             finally

@@ -40,35 +40,54 @@ namespace AcquistionData_Tools.Connection
             }
 
             resetEvent.Reset();
-            udpClient.BeginReceive(ReceiveHandle, udpClient);
+            // Each receive chain carries the token of the Start that posted it; Stop cancels it.
+            if (tokenSource.IsCancellationRequested)
+            {
+                tokenSource = new CancellationTokenSource();
+                token = tokenSource.Token;
+            }
+            udpClient.BeginReceive(ReceiveHandle, token);
         }
 
         private void ReceiveHandle(IAsyncResult ar)
         {
+            UdpClient us = udpClient;
+            CancellationToken chain = (CancellationToken)ar.AsyncState;
             try
             {
-                UdpClient us = ar.AsyncState as UdpClient;
                 // EndReceive overwrites the field with the sender of this datagram.
                 byte[] bytes = us.EndReceive(ar, ref remoteIpEndPoint);
-                if (bytes.Length != 0)
+                // A datagram is handed on only while started, also when it completes a chain
+                // that a Stop and a new Start have replaced.
+                if (bytes.Length != 0 && !token.IsCancellationRequested)
                 {
                     // Datagrams shorter than 426 bytes are logged with their length.
                     if (bytes.Length < 426)
                         Log.Debug($"收{bytes.Length}");
                     OnDataReceive(remoteIpEndPoint, bytes);
-                    // The next receive is posted only after the handler returns; an empty datagram
-                    // or an exception ends the chain.
-                    us.BeginReceive(ReceiveHandle, us);
                 }
             }
             catch (Exception ex)
             {
                 Log.Error("接收异常\r\n" + ex.ToString());
             }
+            // The next receive is posted after the handler returns, also after an empty datagram
+            // or an exception; only Stop ends the chain.
+            try
+            {
+                if (!chain.IsCancellationRequested)
+                    us.BeginReceive(ReceiveHandle, chain);
+            }
+            catch (ObjectDisposedException)
+            {
+                // Dispose closed the socket after the check.
+            }
         }
 
         public override void Stop()
         {
+            // Ends the receive chain: its last datagram is no longer handed on or followed by a
+            // new receive.
             tokenSource.Cancel();
             // Re-signals so a later Start may post a new receive.
             resetEvent.Set();
