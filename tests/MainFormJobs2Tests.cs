@@ -217,7 +217,8 @@ namespace Tests
                     }));
                     tick(Path.Combine(dir, "missing"));
                     w.WaitDialog(L("SavePathNotExist"));
-                    tick(dir);
+                    // The missing folder unticks the box again and leaves saving off.
+                    Assert.False(w.Ui(() => w.Get<CheckBox>("cb_SaveTar").Checked) || ParamsRead.B_SaveData);
                     tick(dir);
                     RunningMainForm.WaitFor(() => ParamsRead.B_SaveData && ParamsRead.SavePath == dir, "saving on");
                     w.Connect();

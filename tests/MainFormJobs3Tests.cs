@@ -75,6 +75,9 @@ namespace Tests
                 f.BeginInvoke(new Action(() => F<Button>(f, "btn_Upgrade").PerformClick()));
                 w.WaitDialog(L("FileError"));
                 Assert.DoesNotContain("<- 122", w.Log);
+                // The connection opened for the upgrade is closed again.
+                RunningMainForm.WaitFor(() => Regex.Matches(w.Log, " closed").Count == Regex.Matches(w.Log, " connected").Count, "the upgrade connection closed");
+                Assert.Contains(" connected", w.Log);
                 w.Ui(() => f.Close());
             }
         }

@@ -223,7 +223,7 @@ namespace Tests
             new object[] { "RoadParams", 106, "ParamsErrorInfo8|0|10", Road.Replace("tb_RoadWidth1=3.0", "tb_RoadWidth1=12") },
             new object[] { "RoadParams", 106, "DirectionError", Road.Replace("cmb_Direction1=3", "cmb_Direction1=0") },
             new object[] { "SnapshotDistance", 161, "ParamsErrorInfo14|0|75", "tb_SnapshotDistance=80" },
-            new object[] { "Limit", 114, "ParamsErrorInfo11|0|256", "tb_BigCarEnergy=2500,tb_BigCarCount=300,tb_MotorVehicleEnergy=1200,tb_MotorVehicleCount=1" },
+            new object[] { "Limit", 114, "ParamsErrorInfo11|0|255", "tb_BigCarEnergy=2500,tb_BigCarCount=300,tb_MotorVehicleEnergy=1200,tb_MotorVehicleCount=1" },
             new object[] { "TcpParams", 10, "IPAddressIsBoradcast", Tcp.Replace("10.0.0.20", "10.0.0.255") + ",tb_MacAddress=02:AB:CD:EF:01:23" },
             new object[] { "TcpParams", 10, "ParamsErrorInfo21", Tcp.Replace("10.0.0.1", "10.1.0.1") + ",tb_MacAddress=02:AB:CD:EF:01:23" },
             new object[] { "WifiParams", 14, "ParamsErrorInfo16", "tb_WifiIp=172.16.3,tb_WifiMask=255.255.255.0,tb_WifiGateway=172.16.3.254,tb_WifiPort=6000" },

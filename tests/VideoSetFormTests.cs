@@ -60,5 +60,21 @@ namespace Tests
                 new CameraPreview().Stop(form.str_UserID, form.str_RealHandle);
             }
         }
+
+        [Fact]
+        public void Hikvision_AFailedPreviewReleasesTheLoginSoTheNextCallStartsOne()
+        {
+            var input = new CameraPreview.DataInput { UserIP = "192.168.1.64", UserPort = 8000, UserName = "admin", UserPassword = "pw" };
+            var cp = new CameraPreview();
+            using (var picture = new PictureBox())
+            {
+                // No window to play into: the login succeeds, the preview fails.
+                Assert.False(cp.Preview(input, IntPtr.Zero));
+                Assert.Equal(-1, cp.m_lUserID);
+                Assert.True(cp.Preview(input, picture.Handle));
+                Assert.True(cp.m_lRealHandle >= 0);
+                cp.Stop(cp.m_lUserID, cp.m_lRealHandle);
+            }
+        }
     }
 }

@@ -120,15 +120,15 @@ namespace CALNEMEX
                 // with value 0, so a single lane can be left without a direction.
                 var singleDir = Tools.Tool.EnumToeyValue(typeof(Direction));
                 singleDir.Insert(0, new KeyValuePairs() { Key = "", Value = 0 });
-                // All six lane boxes share one list instance as DataSource. In WinForms, controls
-                // on one form bound to the same list share a currency position, so check that the
-                // lanes can still hold different selections before changing this.
-                ComboBoxBindList(cmb_Direction1, singleDir);
-                ComboBoxBindList(cmb_Direction2, singleDir);
-                ComboBoxBindList(cmb_Direction3, singleDir);
-                ComboBoxBindList(cmb_Direction4, singleDir);
-                ComboBoxBindList(cmb_Direction5, singleDir);
-                ComboBoxBindList(cmb_Direction6, singleDir);
+                // Each lane box gets its own copy of the list as DataSource. In WinForms, controls
+                // on one form bound to the same list share a currency position, so the lanes could
+                // not hold different selections.
+                ComboBoxBindList(cmb_Direction1, new List<KeyValuePairs>(singleDir));
+                ComboBoxBindList(cmb_Direction2, new List<KeyValuePairs>(singleDir));
+                ComboBoxBindList(cmb_Direction3, new List<KeyValuePairs>(singleDir));
+                ComboBoxBindList(cmb_Direction4, new List<KeyValuePairs>(singleDir));
+                ComboBoxBindList(cmb_Direction5, new List<KeyValuePairs>(singleDir));
+                ComboBoxBindList(cmb_Direction6, new List<KeyValuePairs>(singleDir));
                 btn_RoadParams_Read.Text = readText;
                 btn_RoadParams_Write.Text = setText;
 
@@ -263,9 +263,10 @@ namespace CALNEMEX
         /// </summary>
         private void ComboBoxBindList(Sunny.UI.UIComboBox cb, List<KeyValuePairs> list)
         {
-            // Items are cleared before the data source is set, because WinForms will not let Items
-            // change once a DataSource is set. DisplayMember and ValueMember name the
-            // KeyValuePairs properties shown and returned.
+            // An earlier data source is dropped and the items cleared before the new source is set,
+            // because WinForms will not let Items change once a DataSource is set. DisplayMember
+            // and ValueMember name the KeyValuePairs properties shown and returned.
+            cb.DataSource = null;
             cb.Items.Clear();
             cb.DataSource = list;
             cb.DisplayMember = "Key";

@@ -735,9 +735,11 @@ namespace CALNEMEX
                 isTempSaveSuccess = 1;
             }
             // adcPortTemp is set on every reply, read or write, and falls back to 8089 when no
-            // parameter object arrives. It is set outside Invoke, so it holds the new port before
-            // the boxes show it.
+            // parameter object arrives; the boxes then stay as they are. It is set outside Invoke,
+            // so it holds the new port before the boxes show it.
             adcPortTemp = param != null ? param.TcpAdcPort : 8089;
+            if (param == null)
+                return;
             this.Invoke(new Action(() =>
             {
                 tb_TcpIp.Text = param.TcpIp;

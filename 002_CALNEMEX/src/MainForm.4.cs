@@ -492,7 +492,7 @@ namespace CALNEMEX
         {
             try
             {
-                isTempSaveSuccess = 1;
+                isTempSaveSuccess = isSuccess ? 1 : 0;
             }
             catch (Exception ex)
             {

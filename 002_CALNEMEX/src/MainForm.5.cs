@@ -199,22 +199,19 @@ namespace CALNEMEX
 				int result = -1;
 				double result2 = -65535.0;
 				double result3 = -65535.0;
-				double.TryParse(tb_AngleH.Text, out result2);
-				if (result2 < -90.0 || result2 > 90.0)
+				if (!double.TryParse(tb_AngleH.Text, out result2) || result2 < -90.0 || result2 > 90.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo1"], -90, 90), words: false);
 					return;
 				}
 				list.AddRange(BitConverter.GetBytes((short)(result2 * 10.0)).Reverse());
-				double.TryParse(tb_Height.Text, out result3);
-				if (result3 < 0.0 || result3 > 10.0)
+				if (!double.TryParse(tb_Height.Text, out result3) || result3 < 0.0 || result3 > 10.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo2"], 0, 10), words: false);
 					return;
 				}
 				list.AddRange(BitConverter.GetBytes((ushort)(result3 * 10.0)).Reverse());
-				int.TryParse(tb_EnergyLimit.Text, out result);
-				if (result < 0 || result > 65535)
+				if (!int.TryParse(tb_EnergyLimit.Text, out result) || result < 0 || result > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo3"], 0, 6553.5), words: false);
 					return;
@@ -301,10 +298,9 @@ namespace CALNEMEX
 				int result = -1;
 				double result2 = -65535.0;
 				double result3 = -65535.0;
-				int.TryParse(tb_Sensitivity.Text, out result);
-				if (result < 0 || result > 256)
+				if (!int.TryParse(tb_Sensitivity.Text, out result) || result < 0 || result > 255)
 				{
-					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo5"], 0, 256), words: false);
+					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo5"], 0, 255), words: false);
 					return;
 				}
 				list.Add((byte)result);
@@ -417,13 +413,12 @@ namespace CALNEMEX
                 int.TryParse(cmb_Direction4.SelectedValue?.ToString() ?? "", out result12);
                 int.TryParse(cmb_Direction5.SelectedValue?.ToString() ?? "", out result13);
                 int.TryParse(cmb_Direction6.SelectedValue?.ToString() ?? "", out result14);
-				double.TryParse(tb_OriginX.Text, out result7);
-				if (result7 < -12.8 || result7 > 12.7)
+				if (!double.TryParse(tb_OriginX.Text, out result7) || result7 < -12.8 || result7 > 12.7)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo7"], -12.8, 12.7), words: false);
 					return;
 				}
-				list.Add((byte)(result7 * 10.0));
+				list.Add((byte)(sbyte)(result7 * 10.0));
 				double.TryParse(tb_RoadWidth1.Text, out result);
 				double.TryParse(tb_RoadWidth2.Text, out result2);
 				double.TryParse(tb_RoadWidth3.Text, out result3);
@@ -618,8 +613,7 @@ namespace CALNEMEX
 			{
 				List<byte> list = new List<byte>();
 				double result = -1.0;
-				double.TryParse(tb_SnapshotDistance.Text, out result);
-				if (result < 0.0 || result > 75.0)
+				if (!double.TryParse(tb_SnapshotDistance.Text, out result) || result < 0.0 || result > 75.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo14"], 0, 75), words: false);
 					return;
@@ -694,31 +688,27 @@ namespace CALNEMEX
 				int result2 = -1;
 				int result3 = -1;
 				int result4 = -1;
-				int.TryParse(tb_BigCarEnergy.Text, out result);
-				if (result < 0 || result > 65535)
+				if (!int.TryParse(tb_BigCarEnergy.Text, out result) || result < 0 || result > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo10"], 0, 65535), words: false);
 					return;
 				}
 				list.AddRange(BitConverter.GetBytes((ushort)result).Reverse());
-				int.TryParse(tb_BigCarCount.Text, out result2);
-				if (result2 < 0 || result2 > 256)
+				if (!int.TryParse(tb_BigCarCount.Text, out result2) || result2 < 0 || result2 > 255)
 				{
-					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo11"], 0, 256), words: false);
+					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo11"], 0, 255), words: false);
 					return;
 				}
 				list.Add((byte)result2);
-				int.TryParse(tb_MotorVehicleEnergy.Text, out result3);
-				if (result3 < 0 || result3 > 65535)
+				if (!int.TryParse(tb_MotorVehicleEnergy.Text, out result3) || result3 < 0 || result3 > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo12"], 0, 65535), words: false);
 					return;
 				}
 				list.AddRange(BitConverter.GetBytes((ushort)result3).Reverse());
-				int.TryParse(tb_MotorVehicleCount.Text, out result4);
-				if (result4 < 0 || result4 > 256)
+				if (!int.TryParse(tb_MotorVehicleCount.Text, out result4) || result4 < 0 || result4 > 255)
 				{
-					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo13"], 0, 256), words: false);
+					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo13"], 0, 255), words: false);
 					return;
 				}
 				list.Add((byte)result4);

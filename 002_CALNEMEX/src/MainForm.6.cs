@@ -181,11 +181,8 @@ namespace CALNEMEX
 
                 int tcpPort = -1, tcpAdcPort = -1;
 
-                // If parsing fails, TryParse sets the port to 0, and 0 passes the "< 0" check
-                // below. Ports are not checked against an upper limit here; only the low 16 bits
-                // are sent.
-                int.TryParse(tb_TcpPort.Text, out tcpPort);
-                int.TryParse(tb_AdcPort.Text, out tcpAdcPort);
+                // A port that fails to parse, or lies above 65535, is rejected below.
+                bool portsParsed = int.TryParse(tb_TcpPort.Text, out tcpPort) & int.TryParse(tb_AdcPort.Text, out tcpAdcPort);
 
                 List<byte> listIp = IpToByteList(tb_TcpIp.Text.Trim());
                 List<byte> listMask = IpToByteList(tb_TcpMask.Text.Trim());
@@ -195,7 +192,7 @@ namespace CALNEMEX
 
                 // Each address must pass IsIP and must also convert to exactly four bytes; the MAC
                 // must pass ValidateMacAddress.
-                if (tcpPort < 0 || tcpAdcPort < 0 || !tb_TcpIp.Text.IsIP() || !tb_TcpMask.Text.IsIP() || !tb_TcpGateway.Text.IsIP()||
+                if (!portsParsed || tcpPort < 0 || tcpAdcPort < 0 || tcpPort > 65535 || tcpAdcPort > 65535 || !tb_TcpIp.Text.IsIP() || !tb_TcpMask.Text.IsIP() || !tb_TcpGateway.Text.IsIP()||
 
                     !tb_MacAddress.Text.ValidateMacAddress()||
                     listIp == null || listMask == null || listGate == null)
@@ -213,7 +210,7 @@ namespace CALNEMEX
                 }
 
                 var ip = IPAddress.Parse(tb_TcpIp.Text.Trim());
-                var mask = IPAddress.Parse("255.255.255.0");
+                var mask = IPAddress.Parse(tb_TcpMask.Text.Trim());
                 var gate = IPAddress.Parse(tb_TcpGateway.Text.Trim());
 
                 if (!ip.AreInSameSubnet(gate, mask))
@@ -396,14 +393,14 @@ namespace CALNEMEX
 
                 int wifiPort = -1;
 
-                // As with TCP, a port that fails to parse becomes 0 and still passes the check.
-                int.TryParse(tb_WifiPort.Text, out wifiPort);
+                // As with TCP, a port that fails to parse, or lies above 65535, is rejected below.
+                bool portParsed = int.TryParse(tb_WifiPort.Text, out wifiPort);
 
                 List<byte> listIp = IpToByteList(tb_WifiIp.Text.Trim());
                 List<byte> listMask = IpToByteList(tb_WifiMask.Text.Trim());
                 List<byte> listGate = IpToByteList(tb_WifiGateway.Text.Trim());
 
-                if (wifiPort < 0 || !tb_WifiIp.Text.IsIP() || !tb_WifiMask.Text.IsIP() || !tb_WifiGateway.Text.IsIP() ||
+                if (!portParsed || wifiPort < 0 || wifiPort > 65535 || !tb_WifiIp.Text.IsIP() || !tb_WifiMask.Text.IsIP() || !tb_WifiGateway.Text.IsIP() ||
                     listIp == null || listMask == null || listGate == null)
                 {
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["ParamsErrorInfo16"]);
@@ -418,7 +415,7 @@ namespace CALNEMEX
                 }
 
                 var ip = IPAddress.Parse(tb_WifiIp.Text.Trim());
-                var mask = IPAddress.Parse("255.255.255.0");
+                var mask = IPAddress.Parse(tb_WifiMask.Text.Trim());
                 var gate = IPAddress.Parse(tb_WifiGateway.Text.Trim());
 
                 if (!ip.AreInSameSubnet(gate, mask))
@@ -835,10 +832,8 @@ namespace CALNEMEX
 
                 id = -1;
 
-                // If parsing fails, the id becomes 0, which is inside the allowed range of 0 to 3.
-                int.TryParse(tb_FreqId.Text, out id);
-
-                if (id < 0 || id > 3)
+                // Text that fails to parse is rejected like an id outside the range of 0 to 3.
+                if (!int.TryParse(tb_FreqId.Text, out id) || id < 0 || id > 3)
                 {
                     ShowErrorDialog(string.Format(LanguageLib.LanguageManager.Instance["ParamsErrorInfo4"], 0, 3));
                     return;
@@ -1010,11 +1005,11 @@ namespace CALNEMEX
                         myplot.Refresh();
                     }
 
-                    status_FrameNum.Text = string.Format(LanguageLib.LanguageManager.Instance["FrameNumLabel"], frameNum);
+                    status_FrameNum.Text = string.Format(LanguageLib.LanguageManager.Instance["FrameNumLabel"], current);
                 }));
-                // Resets the counter for the next interval after the UI update has finished,
-                // because Invoke waits for it.
-                frameNum = 0;
+                // Takes the snapshot off the counter after the UI update has finished, because
+                // Invoke waits for it; frames counted meanwhile stay for the next interval.
+                frameNum -= current;
             }
             catch (Exception ex)
             {

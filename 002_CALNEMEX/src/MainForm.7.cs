@@ -235,8 +235,9 @@ namespace CALNEMEX
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("AnalysisTargets Ex \r\n" + ex.ToString());
             }
         }
         #endregion
@@ -393,14 +394,15 @@ namespace CALNEMEX
         {
             if (cb_SaveTar.Checked)
             {
-                // The save flag is set before the folder is checked, so saving stays enabled even
-                // when the error dialog reports that the path does not exist.
-                ParamsRead.B_SaveData = true;
+                // The save flag is set only after the folder is checked; a missing folder unticks
+                // the box again.
                 if (!Directory.Exists(rtb_SavePath.Text))
                 {
+                    cb_SaveTar.Checked = false;
                     ShowErrorDialog(LanguageManager.Instance["SavePathNotExist"], false);
                     return;
                 }
+                ParamsRead.B_SaveData = true;
             }
             else
             {
@@ -497,11 +499,8 @@ namespace CALNEMEX
             {
                 List<byte> codes = new List<byte>();
                 int value = -1;
-                // Text that fails to parse leaves value at 0, and that value is then checked
-                // against the range.
-                int.TryParse(tb.Text, out value);
-
-                if (value < min || value > max)
+                // Text that fails to parse is rejected like a value outside the range.
+                if (!int.TryParse(tb.Text, out value) || value < min || value > max)
                 {
                     ShowErrorDialog(tipMsg);
                     return;
@@ -629,6 +628,26 @@ namespace CALNEMEX
                         tb_TriggleWidth.Enabled = v;
                         btn_TriggleWidth_Read.Enabled = v;
                         btn_TriggleWidth_Write.Enabled = v;
+                        break;
+                    case FunctionCode.SetCombineRxLimit:
+                        tb_BigCombineRxLimit.Enabled = v;
+                        btn_BigCombineRxLimit_Read.Enabled = v;
+                        btn_BigCombineRxLimit_Write.Enabled = v;
+                        break;
+                    case FunctionCode.SetCombineRyLimit:
+                        tb_BigCombineRyLimit.Enabled = v;
+                        btn_BigCombineRyLimit_Read.Enabled = v;
+                        btn_BigCombineRyLimit_Write.Enabled = v;
+                        break;
+                    case FunctionCode.SetCollisionRxLimit:
+                        tb_CollisionXThres.Enabled = v;
+                        btn_CollisionXThres_Read.Enabled = v;
+                        btn_CollisionXThres_Write.Enabled = v;
+                        break;
+                    case FunctionCode.SetCollisionRyLimit:
+                        tb_CollisionYThres.Enabled = v;
+                        btn_CollisionYThres_Read.Enabled = v;
+                        btn_CollisionYThres_Write.Enabled = v;
                         break;
                     default:
                         break;
@@ -798,11 +817,9 @@ namespace CALNEMEX
             {
                 List<byte> codes = new List<byte>();
                 float value = -1;
-                float.TryParse(tb.Text, out value);
-
                 // Values up to 1e-4 outside [min, max] are accepted, to allow for float rounding.
-                // Text that fails to parse gives 0.
-                if ((min - value) >= 1e-4 || (value - max) >= 1e-4)
+                // Text that fails to parse is rejected.
+                if (!float.TryParse(tb.Text, out value) || (min - value) >= 1e-4 || (value - max) >= 1e-4)
                 {
                     ShowErrorDialog(tipMsg);
                     return;

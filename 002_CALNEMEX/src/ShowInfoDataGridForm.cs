@@ -60,7 +60,8 @@ namespace CALNEMEX
 
 				// Binds a copy, so targets inserted later do not change the rows the grid is
 				// showing.
-				data = TarDatas.ToList();
+				lock (TarDatas)
+					data = TarDatas.ToList();
 				if (dgv_TargetInfos.InvokeRequired)
 				{
 					this.dgv_TargetInfos.BeginInvoke(new MethodInvoker(() =>
@@ -94,7 +95,8 @@ namespace CALNEMEX
                     return;
 
                 // 转为对象
-                data?.ForEach(AddTarget);
+                lock (TarDatas)
+                    data?.ForEach(AddTarget);
 
 				nextRefresh = true;
 
@@ -164,7 +166,8 @@ namespace CALNEMEX
         private void ts_Clear_Click(object sender, EventArgs e)
         {
             // Only the list is emptied here; the grid shows the empty list on the next timer tick.
-            this.TarDatas.Clear();
+            lock (TarDatas)
+                this.TarDatas.Clear();
             nextRefresh = true;
             this.dgv_TargetInfos.Refresh();
         }

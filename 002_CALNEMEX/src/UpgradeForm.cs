@@ -517,6 +517,10 @@ namespace CALNEMEX
                 // full frame and starts a second one.
                 if (list == null || list.Length <= LENGTH_FILE_DATA)
                 {
+                    // The port or socket opened above is closed again, so the next attempt can
+                    // open it.
+                    com?.CloseDevice();
+                    tcp?.CloseDevice();
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["FileError"], false);
                     return;
                 }
@@ -1169,8 +1173,12 @@ namespace CALNEMEX
             }
             catch (Exception ex)
             {
-                // Exceptions are swallowed with no message, so after an I/O failure lb_Info keeps
-                // whatever text was shown last.
+                // An I/O failure is logged and shown as a connection failure.
+                LogProc.Log.Error("Upgrade Ex\r\n" + ex.ToString());
+                this.Invoke(new EventHandler((a, b) =>
+                {
+                    lb_Info.Text = LanguageLib.LanguageManager.Instance["ErrorInfo5"];
+                }));
                 return;
             }
             finally
@@ -1764,8 +1772,13 @@ namespace CALNEMEX
             }
             catch (Exception ex)
             {
-                // Exceptions end the upgrade silently. The finally block below still restores the
-                // controls.
+                // Exceptions end the upgrade with a logged connection failure. The finally block
+                // below still restores the controls.
+                LogProc.Log.Error("UpgradeTCP Ex\r\n" + ex.ToString());
+                this.Invoke(new EventHandler((a, b) =>
+                {
+                    lb_Info.Text = LanguageLib.LanguageManager.Instance["ErrorInfo5"];
+                }));
                 return;
             }
             finally

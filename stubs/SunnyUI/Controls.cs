@@ -65,9 +65,6 @@ namespace Sunny.UI
 
     public class UIComboBox : ComboBox
     {
-        /// <summary>Own BindingContext, so combos bound to one shared list keep independent selections.</summary>
-        public UIComboBox() => BindingContext = new BindingContext();
-
         public new UIDropDownStyle DropDownStyle
         {
             get => base.DropDownStyle == ComboBoxStyle.DropDownList ? UIDropDownStyle.DropDownList : UIDropDownStyle.DropDown;

@@ -21,14 +21,14 @@ namespace CALNEMEX.Camera
         public CameraPreview.DataInput mainInput;
         CameraPreview cp = new CameraPreview(); 
         /// <summary>
-        /// Static, so every CameraForm instance shares it. It is set on load and read back on
-        /// close.
+        /// This form's own login and preview, set on load and read back on close; -1 while none
+        /// is held.
         /// </summary>
-        static int str_userID;
+        int str_userID = -1;
 
         public Camera_DAHUA.DataInput mainDaInput;
         IntPtr str_logon = IntPtr.Zero;
-        static int str_lRealHandle;
+        int str_lRealHandle = -1;
 
         public Camera_USB usb_Camera = new Camera_USB();
         public VideoSourcePlayer vsp = new VideoSourcePlayer();

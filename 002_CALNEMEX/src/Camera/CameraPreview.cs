@@ -165,19 +165,23 @@ namespace CALNEMEX.Camera
             }
             else
             {
+                // A failed preview releases the login, so a later call logs in again.
                 if (!Preview(handle))
+                {
+                    Logout(m_lUserID);
                     return false;
+                }
                 return true;
             }
         }
 
         public void Stop(int str_userID, int lReal)
         {
-           // Both steps run only when a preview handle is given. The preview is stopped before the
+           // Each step runs only when its handle is given. The preview is stopped before the
            // logout.
            if (lReal >= 0)
                StopPreview(lReal);
-            if (lReal >= 0)
+            if (str_userID >= 0)
                 Logout(str_userID);
         }
 

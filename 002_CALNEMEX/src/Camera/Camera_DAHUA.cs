@@ -61,11 +61,12 @@ namespace CALNEMEX.Camera
                     return IntPtr.Zero;
                 }
 
-                // Zero is also returned when playback fails, so callers see a single failure
-                // value.
+                // Zero is also returned when playback fails, after the login is released, so
+                // callers see a single failure value.
                 if(!RealStart(loginID, handle))
                 {
                     Log.Error("大华摄像头开启失败");
+                    Logout(loginID);
                     return IntPtr.Zero;
                 }
 

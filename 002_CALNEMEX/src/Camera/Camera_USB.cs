@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Windows.Forms;
 using AForge.Video.DirectShow;
 using AForge.Controls;
+using LogProc;
 
 namespace CALNEMEX.Camera
 {
@@ -64,13 +65,14 @@ namespace CALNEMEX.Camera
             try
             {
              videoSource = new VideoCaptureDevice(videoDevices[index].MonikerString);
-                // The same index selects both the device and its capability entry.
-                videoSource.VideoResolution = videoSource.VideoCapabilities[index];
+                // The index selects the device; the device's first capability sets the resolution.
+                videoSource.VideoResolution = videoSource.VideoCapabilities[0];
                 vsp.VideoSource = videoSource;
                 vsp.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("OpenUsbVideo Ex\r\n" + ex.ToString());
             }
         }
 
@@ -97,7 +99,8 @@ namespace CALNEMEX.Camera
             {
                 videoSource = new VideoCaptureDevice(monikerString);
                 // The index stays -1 if the moniker is not listed. The capability lookup then
-                // throws, and the player is left unstarted.
+                // throws, and the player is left unstarted; a listed device takes its first
+                // capability.
                 int index = -1;
                 for (int i = 0; i < videoDevices.Count; i++)
                 {
@@ -108,12 +111,13 @@ namespace CALNEMEX.Camera
                     }
                 }
 
-                videoSource.VideoResolution = videoSource.VideoCapabilities[index];
+                videoSource.VideoResolution = videoSource.VideoCapabilities[Math.Min(index, 0)];
                 vsp.VideoSource = videoSource;
                 vsp.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("OpenUsbVideo Ex\r\n" + ex.ToString());
             }
         }
 

@@ -249,9 +249,9 @@ namespace CALNEMEX.Camera
                     pb_Player.Image = null;                    
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                Console.WriteLine("打开视频失败");
+                Log.Error("打开视频失败 item_Click Ex \r\n" + ex.ToString());
             }
         }
 
@@ -347,8 +347,10 @@ namespace CALNEMEX.Camera
         private void CameraForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The USB stream that was released to the enlarged window is reopened in the panel.
-            // This is skipped if the panel is already playing.
-            if (!pic_videoSource.IsRunning)
+            // This is skipped if the panel is already playing, and for the network sources, which
+            // the panel keeps showing in pb_Player.
+            if (!pic_videoSource.IsRunning && string.Compare("Hikvision", str_camera_usb, true) != 0
+                && string.Compare("Dahuatech", str_camera_usb, true) != 0)
             {
                 usbCamera.OpenUsbVideo(str_camera_usb, pic_videoSource);
             }
@@ -362,6 +364,13 @@ namespace CALNEMEX.Camera
         {
             if (disposing)
             {
+                // The open source is released with the control: USB capture, Hikvision preview
+                // and login, Dahua login.
+                usbCamera.CloseUsbVideo(pic_videoSource, false);
+                if (str_UserID != -1)
+                    new CameraPreview().Stop(str_UserID, str_RealHandle);
+                str_UserID = -1;
+                Camera_DAHUA.Logout(str_Login);
                 if (components != null)
                 {
                     components.Dispose();

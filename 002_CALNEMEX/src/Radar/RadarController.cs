@@ -148,10 +148,11 @@ namespace CALNEMEX.Radar
                 List<byte> frame = RadarProtocol.PackageFrame(code, list); //打包成具体的帧格式
 
                 // When there is no open connection, or the frame could not be packed, nothing is
-                // sent and no error is raised.
+                // sent, no error is raised and false is returned.
                 if (frame != null && conn != null && conn.IsOpen)
                 {
                     conn?.Send(frame.ToArray());
+                    bResult = true;
                 }
             }
             catch (Exception ex)

@@ -59,25 +59,27 @@ namespace CALNEMEX.Tools
             }
             finally
             {
-                fileStream.Close();
+                fileStream?.Close();
             }
 
             return true;
         }
         /// <summary>
         /// Only changes a key that already exists. A missing key yields a null element, the call
-        /// throws inside the try, and nothing is added or saved. Each successful call rewrites the
-        /// whole file.
+        /// throws inside the try, and nothing is added or saved; that and a failed save are
+        /// logged. Each successful call rewrites the whole file.
         /// </summary>
         public static void SetKeyValue(string key, string value)
         {
             try
             {
                 GetXmlElement(key).SetAttribute("value", value);
-                Save();
+                if (!Save())
+                    LogProc.Log.Error("ConfigXML Save " + key + " failed");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogProc.Log.Error("ConfigXML SetKeyValue " + key + " Ex\r\n" + ex.ToString());
             }
         }
         private static bool Save()
@@ -105,7 +107,7 @@ namespace CALNEMEX.Tools
             }
             finally
             {
-                fileStream.Close();
+                fileStream?.Close();
             }
         }
 

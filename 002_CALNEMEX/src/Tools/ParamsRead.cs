@@ -417,8 +417,11 @@ namespace CALNEMEX.Tools
             get { return _SavePath; }
             set
             {
-                ConfigXML.SetKeyValue("SavePath", value.ToString());
-                _SavePath = value;
+                if (value != null)
+                {
+                    ConfigXML.SetKeyValue("SavePath", value.ToString());
+                    _SavePath = value;
+                }
             }
         }
 

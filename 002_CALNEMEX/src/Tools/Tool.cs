@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -365,8 +366,9 @@ namespace CALNEMEX.Tools
         {
             try
             {
-                Ping p = new Ping();
-                PingReply pr = p.Send(str_ip, 2000);
+                PingReply pr;
+                using (Ping p = new Ping())
+                    pr = p.Send(str_ip, 2000);
                 if (pr.Status != IPStatus.Success)
                 {
                     return false;
@@ -626,10 +628,10 @@ namespace CALNEMEX.Tools
 
                 return;
             }
-            // When fewer ports exist than listed items, the list is rebuilt from scratch.
-            // Otherwise only names not yet listed are appended, so existing items keep their
-            // order.
-            if (serial.Length < cmb.Items.Count)
+            // When fewer ports exist than listed items, or a listed port is gone, the list is
+            // rebuilt from scratch. Otherwise only names not yet listed are appended, so existing
+            // items keep their order.
+            if (serial.Length < cmb.Items.Count || cmb.Items.Cast<object>().Any(item => !serial.Contains(item.ToString())))
             {
                 cmb.Items.Clear();
                 cmb.Items.AddRange(serial);
