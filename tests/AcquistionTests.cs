@@ -68,9 +68,9 @@ namespace Tests
                 }
                 var copy = Task.Run(() => { try { watcher.GetStream().CopyTo(sent); } catch (IOException) { } });
 
-                GloabClass.formStyle = "Blue";
-                GloabClass.TcpIp = "127.0.0.1";
-                GloabClass.TcpPort = adcPort.ToString();
+                GlobalClass.formStyle = "Blue";
+                GlobalClass.TcpIp = "127.0.0.1";
+                GlobalClass.TcpPort = adcPort.ToString();
                 ConfigHelper.SavePath = dir;
                 using (var form = new AcquistionDataForm())
                 {
@@ -110,9 +110,9 @@ namespace Tests
             adc.Start();
             try
             {
-                GloabClass.formStyle = "Blue";
-                GloabClass.TcpIp = "127.0.0.1";
-                GloabClass.TcpPort = ((IPEndPoint)adc.LocalEndpoint).Port.ToString();
+                GlobalClass.formStyle = "Blue";
+                GlobalClass.TcpIp = "127.0.0.1";
+                GlobalClass.TcpPort = ((IPEndPoint)adc.LocalEndpoint).Port.ToString();
                 ConfigHelper.SavePath = dir;
                 using (var form = new AcquistionDataForm())
                 {

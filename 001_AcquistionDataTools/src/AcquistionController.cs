@@ -1,5 +1,5 @@
 using AcquistionData_Tools.Connection;
-using DelegateClass;
+using static AcquistionData_Tools.DelegateClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,13 +51,13 @@ namespace AcquistionData_Tools
                     buffer.AddRange(e.Data);
                 }
                 byte[] data;
-                bool mark = false;
+                bool frameFound = false;
                 // Repeat while a frame was cut and bytes remain, so one chunk carrying several
                 // frames raises one event per frame; a partial frame stays buffered until later
                 // chunks complete it.
                 do
                 {
-                    mark = false;
+                    frameFound = false;
                     lock (lockObj)
                         data = buffer.ToArray();
                     int taken = data.Length;
@@ -72,13 +72,12 @@ namespace AcquistionData_Tools
                         {
                             buffer.RemoveRange(0, taken - data.Length);
                         }
-                        mark = true;
+                        frameFound = true;
                         try
                         {
                             // A listener that throws is only logged; the loop still goes on to
                             // extract the remaining frames.
                             acqustionDataEvent?.Invoke(frame);
-                            frame = null;
                         }
                         catch (Exception ex)
                         {
@@ -94,7 +93,7 @@ namespace AcquistionData_Tools
                         }
                     }
 
-                } while (mark == true && (data?.Length ?? 0) > 0);
+                } while (frameFound && (data?.Length ?? 0) > 0);
             }
             catch (Exception ex)
             {

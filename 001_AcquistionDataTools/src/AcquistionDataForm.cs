@@ -20,7 +20,7 @@ namespace AcquistionData_Tools
         #region 成员变量
         List<byte> fileDataPack = new List<byte>();        
         private TcpClientHelper tcpClient;
-        private TcpListenerHelper tcplister;
+        private TcpListenerHelper tcpListener;
         private AcquistionController controller;
         private SaveDataToFile toFile;
         private int frameNum = 0;
@@ -100,7 +100,7 @@ namespace AcquistionData_Tools
                 // The handler is attached before Start so frames arriving right after the
                 // connection opens are not missed.
                 PrivinixSocketHelper socketHelper=new PrivinixSocketHelper(tcpClient);               
-               socketHelper.UdpDataReceive += PrivinixSocketHelper_DataRevecive;
+               socketHelper.UdpDataReceive += PrivinixSocketHelper_UdpDataReceive;
                 tcpClient.Start();
 
 
@@ -121,15 +121,15 @@ namespace AcquistionData_Tools
                 // fields are cleared.
                 if ( controller!=null)
                 {
-                    controller?.Stop();
+                    controller.Stop();
                     controller.acqustionDataEvent -= Controller_acqustionDataEvent;
                    
                 }
-                if (tcplister!=null)
+                if (tcpListener!=null)
                 {
-                    tcplister.Dispose();
+                    tcpListener.Dispose();
                 }
-                tcplister = null;
+                tcpListener = null;
                 if ( tcpClient != null)
                 {
                     tcpClient.Dispose();
@@ -161,7 +161,7 @@ namespace AcquistionData_Tools
         /// the batch is copied and written on a worker task so the receive path is not held up by
         /// disk I/O.
         /// </summary>
-        private void PrivinixSocketHelper_DataRevecive(IPEndPoint ipPoint, byte cmd, byte[] fulldata, byte[] data)
+        private void PrivinixSocketHelper_UdpDataReceive(IPEndPoint ipPoint, byte cmd, byte[] fulldata, byte[] data)
         {
             
             try
@@ -199,7 +199,7 @@ namespace AcquistionData_Tools
             }
             catch (Exception ex)
             {
-                Log.Error("PrivinixSocketHelper_DataRevecive Ex\r\n" + ex.ToString());
+                Log.Error("PrivinixSocketHelper_UdpDataReceive Ex\r\n" + ex.ToString());
             }
         }
 
@@ -260,11 +260,10 @@ namespace AcquistionData_Tools
         private void AcquistionDataForm_Load(object sender, EventArgs e)
         {
             LoadLanguage();
-            var style = GloabClass.formStyle.ToEnum<UIStyle>();
-            StyleManager.Style = style;
+            StyleManager.Style = GlobalClass.formStyle.ToEnum<UIStyle>();
             rtb_CollectPath.Text = ConfigHelper.SavePath;
-            tb_Radar_IP.Text = GloabClass.TcpIp;
-            tb_Radar_Port.Text = GloabClass.TcpPort;
+            tb_Radar_IP.Text = GlobalClass.TcpIp;
+            tb_Radar_Port.Text = GlobalClass.TcpPort;
             cmb_Local_Ip.SelectedIndex = cmb_Local_Ip.Items.IndexOf(ConfigHelper.LocalIP);
             tb_Local_Port.Text = ConfigHelper.LocalPort.ToString();
             // The progress bar counts frames within one file, so its maximum equals the frames per
@@ -297,7 +296,7 @@ namespace AcquistionData_Tools
         {
             try
             {
-                this.Invoke(new Action(() => { GloabClass.BindIpArrayToComboBox(cmb_Local_Ip); }));
+                this.Invoke(new Action(() => { GlobalClass.BindIpArrayToComboBox(cmb_Local_Ip); }));
             }
             catch (Exception ex)
             {
@@ -310,13 +309,13 @@ namespace AcquistionData_Tools
         {
             if (controller != null)
             {
-                controller?.Stop();
+                controller.Stop();
                 controller.acqustionDataEvent -= Controller_acqustionDataEvent;
             }
             controller = null;
             // Closing while recording releases the ADC connection as the stop click does.
-            tcplister?.Dispose();
-            tcplister = null;
+            tcpListener?.Dispose();
+            tcpListener = null;
             tcpClient?.Dispose();
             tcpClient = null;
         }
@@ -330,7 +329,7 @@ namespace AcquistionData_Tools
         private void UpgradeTCP(object b)
         {
             bool enter = (bool)b;
-            byte enterOrExit = (byte)(enter == true ? 1 : 0);
+            byte enterOrExit = (byte)(enter ? 1 : 0);
             string msg = string.Empty;
             try
             {
@@ -359,7 +358,7 @@ namespace AcquistionData_Tools
                     availableBytes = tcp.GetBufferCount();
                     if (availableBytes > 0)
                     {
-                        int bytesRead = tcp.Receiv(ref readData, 0, availableBytes);
+                        tcp.Receiv(ref readData, 0, availableBytes);
 
                         temp.AddRange(readData);
                         // Scans the receive buffer one byte at a time: a non-matching head byte is
@@ -376,7 +375,6 @@ namespace AcquistionData_Tools
                                || temp[6] != 0xdc)
                             {
                                 temp.RemoveAt(0);
-                                bytesRead--;
                             }
                             else
                             {

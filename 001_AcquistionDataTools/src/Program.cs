@@ -17,10 +17,10 @@ namespace AcquistionData_Tools
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            GloabClass.formStyle = args.Length > 0 ? args[0] : ConfigHelper.FormStyle;
+            GlobalClass.formStyle = args.Length > 0 ? args[0] : ConfigHelper.FormStyle;
             LanguageManager.Instance.ChangeLanguage(new CultureInfo(args.Length > 1 ? args[1] : ConfigHelper.Language));
-            GloabClass.TcpIp = args.Length > 2 ? args[2] : ConfigHelper.RadarIP;
-            GloabClass.TcpPort = args.Length > 3 ? args[3] : ConfigHelper.RadarPort;
+            GlobalClass.TcpIp = args.Length > 2 ? args[2] : ConfigHelper.RadarIP;
+            GlobalClass.TcpPort = args.Length > 3 ? args[3] : ConfigHelper.RadarPort;
             Application.Run(new AcquistionDataForm());
         }
     }

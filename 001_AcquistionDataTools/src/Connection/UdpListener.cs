@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using DelegateClass;
+using static AcquistionData_Tools.DelegateClass;
 
 namespace AcquistionData_Tools.Connection
 {

@@ -51,12 +51,11 @@ namespace AcquistionData_Tools.Connection
 
         private void ReceiveHandle(IAsyncResult ar)
         {
-            UdpClient us = udpClient;
             CancellationToken chain = (CancellationToken)ar.AsyncState;
             try
             {
                 // EndReceive overwrites the field with the sender of this datagram.
-                byte[] bytes = us.EndReceive(ar, ref remoteIpEndPoint);
+                byte[] bytes = udpClient.EndReceive(ar, ref remoteIpEndPoint);
                 // A datagram is handed on only while started, also when it completes a chain
                 // that a Stop and a new Start have replaced.
                 if (bytes.Length != 0 && !token.IsCancellationRequested)
@@ -76,7 +75,7 @@ namespace AcquistionData_Tools.Connection
             try
             {
                 if (!chain.IsCancellationRequested)
-                    us.BeginReceive(ReceiveHandle, chain);
+                    udpClient.BeginReceive(ReceiveHandle, chain);
             }
             catch (ObjectDisposedException)
             {

@@ -7,7 +7,7 @@ namespace AcquistionData_Tools.Utils
     /// <summary>
     /// 进程内的全局值，由 Program 按启动参数填写。
     /// </summary>
-    public static class GloabClass
+    public static class GlobalClass
     {
         public static string formStyle;
         public static string TcpIp;
