@@ -174,7 +174,7 @@ namespace Tests
                 while (com.GetBufferCount() < 6 && sw.ElapsedMilliseconds < 3000)
                     Thread.Sleep(10);
                 List<byte> data = new List<byte>();
-                Assert.Equal(6, com.Receiv(ref data, 0, 6));
+                Assert.Equal(6, com.Receive(ref data, 0, 6));
                 Assert.Equal(new byte[] { 0xDB, 0x7B, 0x00, 0x06, 0x81, 0xDC }, data);
             }
             finally

@@ -337,7 +337,7 @@ namespace AcquistionData_Tools
                 int availableBytes = tcp.GetBufferCount();
                 if (availableBytes > 0)
                 {
-                    tcp.Receiv(ref readData, 0, availableBytes);
+                    tcp.Receive(ref readData, 0, availableBytes);
                 }
                 readData.Clear();
 
@@ -358,7 +358,7 @@ namespace AcquistionData_Tools
                     availableBytes = tcp.GetBufferCount();
                     if (availableBytes > 0)
                     {
-                        tcp.Receiv(ref readData, 0, availableBytes);
+                        tcp.Receive(ref readData, 0, availableBytes);
 
                         temp.AddRange(readData);
                         // Scans the receive buffer one byte at a time: a non-matching head byte is

@@ -109,7 +109,7 @@ namespace CALNEMEX
                 lb_Direction4.Text = string.Format(LanguageManager.Instance["RoadDirectionLabel"], 4);
                 lb_Direction5.Text = string.Format(LanguageManager.Instance["RoadDirectionLabel"], 5);
                 lb_Direction6.Text = string.Format(LanguageManager.Instance["RoadDirectionLabel"], 6);
-                var allDir = Tools.Tool.EnumToeyValue(typeof(Direction));
+                var allDir = Tools.Tool.EnumToKeyValues(typeof(Direction));
                 // The direction list for "all lanes" gets an extra first entry "Custom" with value
                 // 0, and index 0 is selected, so no fixed direction is chosen until the user picks
                 // one.
@@ -118,7 +118,7 @@ namespace CALNEMEX
                 cmb_Direction_All.SelectedIndex = 0;
                 // A new list is built here instead of reusing allDir. Its first entry is blank
                 // with value 0, so a single lane can be left without a direction.
-                var singleDir = Tools.Tool.EnumToeyValue(typeof(Direction));
+                var singleDir = Tools.Tool.EnumToKeyValues(typeof(Direction));
                 singleDir.Insert(0, new KeyValuePairs() { Key = "", Value = 0 });
                 // Each lane box gets its own copy of the list as DataSource. In WinForms, controls
                 // on one form bound to the same list share a currency position, so the lanes could
@@ -319,7 +319,7 @@ namespace CALNEMEX
                 //连接方式
                 rb_COM.Checked = string.Compare(ParamsRead.ConnType, "COM", false) == 0;
                 rb_NET.Checked = string.Compare(ParamsRead.ConnType, "COM", false) != 0;
-                Tools.Tool.SetBauRateValues(cbb_Baud, INIFileController._DyBaudCOM);
+                Tools.Tool.SetBaudRateValues(cbb_Baud, INIFileController._DyBaudCOM);
                 // Called by hand with null arguments so the matching COM or TCP panel is shown and
                 // the port list is filled once at start-up, even if setting Checked raised no
                 // change event.

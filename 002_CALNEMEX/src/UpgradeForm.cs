@@ -37,7 +37,7 @@ namespace CALNEMEX
         /// This fires every 1000 ms while enabled and moves the elapsed-time label forward by one
         /// second.
         /// </summary>
-        private System.Timers.Timer str_UpTimer = new System.Timers.Timer(1000);
+        private System.Timers.Timer upTimer = new System.Timers.Timer(1000);
         /// <summary>
         /// The running upgrade polls this. A null value counts the same as a cancel request.
         /// </summary>
@@ -54,8 +54,7 @@ namespace CALNEMEX
             LoadLanguage();
 
             //设置皮肤
-            Sunny.UI.UIStyle formStyle = ParamsRead.FormStyle.ToEnum<Sunny.UI.UIStyle>();
-            Style = formStyle;
+            Style = ParamsRead.FormStyle.ToEnum<Sunny.UI.UIStyle>();
 
             //初始化控件
             InitControl();
@@ -104,7 +103,7 @@ namespace CALNEMEX
                 rb_NET.Checked = string.Compare(ParamsRead.ConnType,"COM",false) != 0;
 
                 //波特率
-                Tool.SetBauRateValues(cbb_Baud, INIFileController._DyBaudCOM);
+                Tool.SetBaudRateValues(cbb_Baud, INIFileController._DyBaudCOM);
 
                 // The handler is called once by hand so the right panel and its defaults show
                 // before the user changes anything.
@@ -202,8 +201,8 @@ namespace CALNEMEX
         {
             // The handler is added once, at load. Upgrade and UpgradeTCP start and stop the timer
             // through Enabled.
-            str_UpTimer.Elapsed += new System.Timers.ElapsedEventHandler(upTime);
-            str_UpTimer.AutoReset = true;
+            upTimer.Elapsed += new System.Timers.ElapsedEventHandler(UpTimer_Elapsed);
+            upTimer.AutoReset = true;
         }
 
         /// <summary>
@@ -211,7 +210,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="source"></param>
         /// <param name="e"></param>
-        private void upTime(object source, System.Timers.ElapsedEventArgs e)
+        private void UpTimer_Elapsed(object source, System.Timers.ElapsedEventArgs e)
         {
             try
             {
@@ -275,7 +274,7 @@ namespace CALNEMEX
         {
             string connType = string.Empty;
             string connParam = string.Empty;
-            int connParam1 = -1;
+            int portOrBaud = -1;
 
             lb_Version.Text = string.Empty;
             //判断参数
@@ -291,8 +290,8 @@ namespace CALNEMEX
                 connType = "COM";
                 connParam = cbb_COM.Text;
                 // The baud text comes from a drop-down list, so it is expected to parse. On
-                // failure connParam1 becomes 0.
-                int.TryParse(cbb_Baud.Text, out connParam1);
+                // failure portOrBaud becomes 0.
+                int.TryParse(cbb_Baud.Text, out portOrBaud);
             }
             else if (rb_NET.Checked)
             {
@@ -311,12 +310,12 @@ namespace CALNEMEX
 
                 connType = "TCP";
                 connParam = tb_IP.Text;
-                int.TryParse(tb_Port.Text, out connParam1);
+                int.TryParse(tb_Port.Text, out portOrBaud);
             }
 
-            // connParam1 stays -1 when neither radio button is checked. TryParse sets it to 0 on
+            // portOrBaud stays -1 when neither radio button is checked. TryParse sets it to 0 on
             // text that does not parse, and 0 passes this check.
-            if (connParam1 < 0)
+            if (portOrBaud < 0)
             {
                 ShowErrorDialog(LanguageLib.LanguageManager.Instance["ErrorInfo4"], false);
                 return;
@@ -327,7 +326,7 @@ namespace CALNEMEX
             isReadSuccess = false;
             //初始化
             radar = new RadarController();
-            if (!radar.Start(connType, connParam, connParam1))
+            if (!radar.Start(connType, connParam, portOrBaud))
             {
                 ShowErrorDialog(LanguageLib.LanguageManager.Instance["ErrorInfo5"], false);
                 return;
@@ -512,10 +511,10 @@ namespace CALNEMEX
                 }
 
 
-                byte[] list = Tool.ReadFileData(rtb_File.Text);
+                byte[] fileData = Tool.ReadFileData(rtb_File.Text);
                 // A file of 128 bytes or less is rejected, so any accepted file fills at least one
                 // full frame and starts a second one.
-                if (list == null || list.Length <= LENGTH_FILE_DATA)
+                if (fileData == null || fileData.Length <= LENGTH_FILE_DATA)
                 {
                     // The port or socket opened above is closed again, so the next attempt can
                     // open it.
@@ -540,11 +539,11 @@ namespace CALNEMEX
 
                 if (com != null)
                 {
-                    Task.Factory.StartNew(Upgrade, list);
+                    Task.Factory.StartNew(Upgrade, fileData);
                 }
                 else if (tcp != null)
                 {
-                    Task.Factory.StartNew(UpgradeTCP, list);
+                    Task.Factory.StartNew(UpgradeTCP, fileData);
                 }
 
                 // Switching the Symbol turns the next click into an abort. This must stay in step
@@ -578,18 +577,18 @@ namespace CALNEMEX
         /// <summary>
         /// 升级雷达
         /// </summary>
-        /// <param name="list"></param>
-        private void Upgrade(Object list)
+        /// <param name="file"></param>
+        private void Upgrade(Object file)
         {
             // The argument is the byte array passed to Task.Factory.StartNew. It was checked
             // non-null and longer than 128 bytes before the task started.
-            byte[] fileData = list as byte[];
+            byte[] fileData = file as byte[];
             bool isAbort = false;
 
             string error = string.Empty;
             try
             {
-                str_UpTimer.Enabled = true;
+                upTimer.Enabled = true;
                 List<byte> sendData = new List<byte>();
                 List<byte> Data = new List<byte>();
 
@@ -614,7 +613,7 @@ namespace CALNEMEX
                 int bytesShouldBeRead = com.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    com.Receiv(ref Data, 0, bytesShouldBeRead);
+                    com.Receive(ref Data, 0, bytesShouldBeRead);
                 }
 
                 #region 发送bin长度信息，确认是否允许升级
@@ -640,7 +639,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = com.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = com.Receiv(ref Data, 0, bytesShouldBeRead);
+                        com.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
                         while (receiveData.Count >= 6)
                         {
@@ -663,7 +662,6 @@ namespace CALNEMEX
                                 receiveData[5] != 0xDC)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -680,7 +678,7 @@ namespace CALNEMEX
 
                     // On timeout this stage only leaves the loop. Unlike the later stages, verify
                     // is not checked afterwards.
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 2000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 2000)
                     {
                         break;
                     }
@@ -692,7 +690,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = com.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    com.Receiv(ref Data, 0, bytesShouldBeRead);
+                    com.Receive(ref Data, 0, bytesShouldBeRead);
                 }
 
                 Data.Clear();
@@ -716,7 +714,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = com.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = com.Receiv(ref Data, 0, bytesShouldBeRead);
+                        com.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
 
                         while (receiveData.Count >= 14)
@@ -748,7 +746,6 @@ namespace CALNEMEX
                                 receiveData[5] != 0x08)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -763,7 +760,7 @@ namespace CALNEMEX
                     {
                         break;
                     }
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 5000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 5000)
                     {
                         break;
                     }
@@ -795,7 +792,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = com.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    com.Receiv(ref Data, 0, bytesShouldBeRead);
+                    com.Receive(ref Data, 0, bytesShouldBeRead);
                 }
                 Data.Clear();
                 sendData = new List<byte>() { 0xA5, 0x5A, 0x02, 0x0F, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
@@ -819,7 +816,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = com.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = com.Receiv(ref Data, 0, bytesShouldBeRead);
+                        com.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
 
 
@@ -841,7 +838,6 @@ namespace CALNEMEX
                                 receiveData[3] != 0x02)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -871,7 +867,7 @@ namespace CALNEMEX
 
                     // The erase gets a 15 s window on the serial path, longer than the other
                     // stages.
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 15000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 15000)
                     {
                         break;
                     }
@@ -900,9 +896,9 @@ namespace CALNEMEX
 
                 //开始发送每一帧数据
                 List<byte> sendBuf = new List<byte>();
-                int start1 = 0;
+                int fileOffset = 0;
                 int sended = 0;
-                while (start1 < byteSum)
+                while (fileOffset < byteSum)
                 {
                     if (cancelTokenSource == null || cancelTokenSource.IsCancellationRequested)
                     {
@@ -921,13 +917,13 @@ namespace CALNEMEX
                     //拷贝要发送的一包数据
                     for (int j = 0; j < LENGTH_FILE_DATA; j++)
                     {
-                        // This holds while start1 is still inside the file. Past the end, the
+                        // This holds while fileOffset is still inside the file. Past the end, the
                         // frame is filled with 0xFF so every frame carries exactly 128 data bytes.
                         // For example, a 1000-byte file gives 8 frames, and the last one holds 104
                         // file bytes and 24 bytes of 0xFF.
-                        if ((byteSum - 1 - start1) >= 0)
+                        if ((byteSum - 1 - fileOffset) >= 0)
                         {
-                            sendBuf.Add(fileData[start1]);
+                            sendBuf.Add(fileData[fileOffset]);
                             // sended counts only real file bytes, never padding, so the progress
                             // text ends at byteSum and not at the padded length.
                             sended++;
@@ -936,9 +932,9 @@ namespace CALNEMEX
                         {
                             sendBuf.Add(0xFF);
                         }
-                        // start1 advances even for padding bytes, so after the last frame it is at
+                        // fileOffset advances even for padding bytes, so after the last frame it is at
                         // or past byteSum and the outer while loop ends.
-                        start1++;
+                        fileOffset++;
                     }
 
                     //添加帧头
@@ -953,7 +949,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = com.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        com.Receiv(ref Data, 0, bytesShouldBeRead);
+                        com.Receive(ref Data, 0, bytesShouldBeRead);
                     }
 
                     Data.Clear();
@@ -975,7 +971,7 @@ namespace CALNEMEX
                         bytesShouldBeRead = com.GetBufferCount();
                         if (bytesShouldBeRead > 0)
                         {
-                            int bytesRead = com.Receiv(ref Data, 0, bytesShouldBeRead);
+                            com.Receive(ref Data, 0, bytesShouldBeRead);
                             receiveData.AddRange(Data);
                             while (receiveData.Count >= 6)
                             {
@@ -995,7 +991,6 @@ namespace CALNEMEX
                                     (receiveData[3] != 0x07 && receiveData[3] != 0x05))
                                 {
                                     receiveData.RemoveAt(0);
-                                    bytesRead--;
                                     continue;
                                 }
                                 else
@@ -1023,7 +1018,7 @@ namespace CALNEMEX
 
                         // Each frame gets its own 5 s window, restarted at every write. One
                         // missing acknowledgement ends the whole upgrade.
-                        if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 5000)
+                        if ((DateTime.Now - startTime).TotalMilliseconds > 5000)
                         {
                             break;
                         }
@@ -1077,7 +1072,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = com.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    com.Receiv(ref Data, 0, bytesShouldBeRead);
+                    com.Receive(ref Data, 0, bytesShouldBeRead);
                 }
                 Data.Clear();
                 // The end frame is written twice in a row. Only one matching reply is needed for
@@ -1102,7 +1097,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = com.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = com.Receiv(ref Data, 0, bytesShouldBeRead);
+                        com.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
                         while (receiveData.Count >= 6)
                         {
@@ -1119,7 +1114,6 @@ namespace CALNEMEX
                                 receiveData[3] != 0x09)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -1147,7 +1141,7 @@ namespace CALNEMEX
 
                     // The end frame waits up to 30 s for its acknowledgement, the longest window
                     // in the sequence.
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 30000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 30000)
                         break;
 
                 }
@@ -1203,7 +1197,7 @@ namespace CALNEMEX
 
                 // The elapsed-time timer stops here. It was started at the top of the method and
                 // is not stopped anywhere else.
-                str_UpTimer.Enabled = false;
+                upTimer.Enabled = false;
 
                 // All inputs are turned back on, and the button is reset to its idle Symbol value
                 // so the next click starts a new upgrade.
@@ -1228,17 +1222,17 @@ namespace CALNEMEX
         /// <summary>
         /// 升级
         /// </summary>
-        private void UpgradeTCP(Object list)
+        private void UpgradeTCP(Object file)
         {
             // The argument is the array passed to StartNew, already checked to be longer than one
             // frame.
-            byte[] fileData = list as byte[];
+            byte[] fileData = file as byte[];
             bool isAbort = false;
 
             string error = string.Empty;
             try
             {
-                str_UpTimer.Enabled = true;
+                upTimer.Enabled = true;
                 List<byte> sendData = new List<byte>();
                 List<byte> Data = new List<byte>();
 
@@ -1259,7 +1253,7 @@ namespace CALNEMEX
                 int bytesShouldBeRead = tcp.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                    tcp.Receive(ref Data, 0, bytesShouldBeRead);
                 }
 
                 #region 发送bin长度信息，确认是否允许升级
@@ -1287,7 +1281,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = tcp.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                        tcp.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
                         while (receiveData.Count >= 6)
                         {
@@ -1306,7 +1300,6 @@ namespace CALNEMEX
                                 receiveData[5] != 0xDC)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -1319,7 +1312,7 @@ namespace CALNEMEX
                     if (verify)
                         break;
 
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 2000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 2000)
                     {
                         break;
                     }
@@ -1331,7 +1324,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = tcp.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                    tcp.Receive(ref Data, 0, bytesShouldBeRead);
                 }
                 Data.Clear();
                 sendData = new List<byte>() { 0xAA, 0xAA, 0x00, 0x02, 0xFE, 0x08, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x55, 0x55 };
@@ -1354,7 +1347,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = tcp.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                        tcp.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
 
                         while (receiveData.Count >= 14)
@@ -1383,7 +1376,6 @@ namespace CALNEMEX
                                 receiveData[5] != 0x08)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -1400,7 +1392,7 @@ namespace CALNEMEX
                     }
                     // The reset check allows 6000 ms on the network path, against 5000 ms on
                     // serial.
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 6000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 6000)
                     {
                         break;
                     }
@@ -1430,7 +1422,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = tcp.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                    tcp.Receive(ref Data, 0, bytesShouldBeRead);
                 }
                 Data.Clear();
                 sendData = new List<byte>() { 0xA5, 0x5A, 0x02, 0x0F, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
@@ -1453,7 +1445,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = tcp.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                        tcp.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
 
 
@@ -1472,7 +1464,6 @@ namespace CALNEMEX
                                 receiveData[3] != 0x02)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -1499,7 +1490,7 @@ namespace CALNEMEX
                     }
 
                     // The erase allows 20 s on the network path, against 15 s on serial.
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 20000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 20000)
                     {
                         break;
                     }
@@ -1528,9 +1519,9 @@ namespace CALNEMEX
 
                 //开始发送每一帧数据
                 List<byte> sendBuf = new List<byte>();
-                int start1 = 0;
+                int fileOffset = 0;
                 int sended = 0;
-                while (start1 < byteSum)
+                while (fileOffset < byteSum)
                 {
                     if (cancelTokenSource == null || cancelTokenSource.IsCancellationRequested)
                     {
@@ -1547,16 +1538,16 @@ namespace CALNEMEX
                     {
                         // Past the end of the file, 0xFF padding fills the frame to 128 data
                         // bytes. sended counts only real file bytes.
-                        if ((byteSum - 1 - start1) >= 0)
+                        if ((byteSum - 1 - fileOffset) >= 0)
                         {
-                            sendBuf.Add(fileData[start1]);
+                            sendBuf.Add(fileData[fileOffset]);
                             sended++;
                         }
                         else
                         {
                             sendBuf.Add(0xFF);
                         }
-                        start1++;
+                        fileOffset++;
                     }
 
                     //添加帧头
@@ -1571,7 +1562,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = tcp.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                        tcp.Receive(ref Data, 0, bytesShouldBeRead);
                     }
 
                     Data.Clear();
@@ -1593,7 +1584,7 @@ namespace CALNEMEX
                         bytesShouldBeRead = tcp.GetBufferCount();
                         if (bytesShouldBeRead > 0)
                         {
-                            int bytesRead = tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                            tcp.Receive(ref Data, 0, bytesShouldBeRead);
                             receiveData.AddRange(Data);
                             while (receiveData.Count >= 6)
                             {
@@ -1610,7 +1601,6 @@ namespace CALNEMEX
                                     (receiveData[3] != 0x07 && receiveData[3] != 0x05))
                                 {
                                     receiveData.RemoveAt(0);
-                                    bytesRead--;
                                     continue;
                                 }
                                 else
@@ -1636,7 +1626,7 @@ namespace CALNEMEX
                             break;
                         }
 
-                        if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 5000)
+                        if ((DateTime.Now - startTime).TotalMilliseconds > 5000)
                         {
                             break;
                         }
@@ -1684,7 +1674,7 @@ namespace CALNEMEX
                 bytesShouldBeRead = tcp.GetBufferCount();
                 if (bytesShouldBeRead > 0)
                 {
-                    tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                    tcp.Receive(ref Data, 0, bytesShouldBeRead);
                 }
                 Data.Clear();
                 // The end frame is sent twice here as well, the same as on the serial path.
@@ -1708,7 +1698,7 @@ namespace CALNEMEX
                     bytesShouldBeRead = tcp.GetBufferCount();
                     if (bytesShouldBeRead > 0)
                     {
-                        int bytesRead = tcp.Receiv(ref Data, 0, bytesShouldBeRead);
+                        tcp.Receive(ref Data, 0, bytesShouldBeRead);
                         receiveData.AddRange(Data);
                         while (receiveData.Count >= 6)
                         {
@@ -1725,7 +1715,6 @@ namespace CALNEMEX
                                 receiveData[3] != 0x09)
                             {
                                 receiveData.RemoveAt(0);
-                                bytesRead--;
                                 continue;
                             }
                             else
@@ -1749,7 +1738,7 @@ namespace CALNEMEX
                     if (verify)
                         break;
 
-                    if (((TimeSpan)(DateTime.Now - startTime)).TotalMilliseconds > 30000)
+                    if ((DateTime.Now - startTime).TotalMilliseconds > 30000)
                         break;
 
                 }
@@ -1799,7 +1788,7 @@ namespace CALNEMEX
                 }
                 isAbort = false;
 
-                str_UpTimer.Enabled = false;
+                upTimer.Enabled = false;
 
                 this.Invoke(new Action(() =>
                 {

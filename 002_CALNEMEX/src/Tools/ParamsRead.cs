@@ -499,11 +499,11 @@ namespace CALNEMEX.Tools
                 }
              
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
                 // The exception is logged, not rethrown, so callers get no sign that loading
                 // stopped early.
-                LogProc.Log.Error("ParamsRead Init Ex\r\n" + exx.ToString());
+                LogProc.Log.Error("ParamsRead Init Ex\r\n" + ex.ToString());
             }
         }
 

@@ -718,11 +718,11 @@ namespace CALNEMEX.Tools
             try
             {
                 FileStream fs = new FileStream(str_Path, FileMode.Open, FileAccess.Read);
-                byte[] buffur = new byte[fs.Length];
-                fs.Read(buffur, 0, buffur.Length);
+                byte[] buffer = new byte[fs.Length];
+                fs.Read(buffer, 0, buffer.Length);
                 fs.Flush();
                 fs.Close();
-                return buffur;
+                return buffer;
             }
             catch (Exception ex)
             {
@@ -745,8 +745,7 @@ namespace CALNEMEX.Tools
             {
                 object o1 = item.GetValue(one);
                 object o2 = item.GetValue(other);
-                bool oo = object.Equals(o1, o2);
-                if (!oo)
+                if (!object.Equals(o1, o2))
                 {
                     return false;
                 }
@@ -771,13 +770,13 @@ namespace CALNEMEX.Tools
         /// t must be an enum whose underlying type is int, since each boxed value is unboxed as
         /// int. The items are the numeric values as text, not the member names.
         /// </summary>
-        public static void SetBauRateValues(UIComboBox obj, Type t)
+        public static void SetBaudRateValues(UIComboBox comboBox, Type enumType)
         {
-            if (Enum.GetValues(t) == null) return;
-            obj.Items.Clear();
-            foreach (var item in Enum.GetValues(t))
+            if (Enum.GetValues(enumType) == null) return;
+            comboBox.Items.Clear();
+            foreach (var item in Enum.GetValues(enumType))
             {
-                obj.Items.Add(((int)item).ToString());
+                comboBox.Items.Add(((int)item).ToString());
             }
         }
 
@@ -870,17 +869,16 @@ namespace CALNEMEX.Tools
         /// </summary>
         /// <param name="type"></param>
         /// <returns></returns>
-        public static List<KeyValuePairs> EnumToeyValue(Type type)
+        public static List<KeyValuePairs> EnumToKeyValues(Type type)
         {
-            List<KeyValuePairs> dic = new List<KeyValuePairs>();
-            var getAll = Enum.GetNames(type);
-            foreach (var acqMode in getAll)
+            List<KeyValuePairs> pairs = new List<KeyValuePairs>();
+            foreach (var name in Enum.GetNames(type))
             {
                 // The key is the localized text looked up by the member name; the value is the
                 // member's int value. The enum must be int-based for this unboxing to work.
-                dic.Add(new KeyValuePairs() { Key = LanguageLib.LanguageManager.Instance[acqMode.ToString()], Value = (int)Enum.Parse(type, acqMode) });
+                pairs.Add(new KeyValuePairs() { Key = LanguageLib.LanguageManager.Instance[name], Value = (int)Enum.Parse(type, name) });
             }
-            return dic;
+            return pairs;
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace CALNEMEX.Radar.Connection
         /// <summary>
         /// Reads count bytes; they replace data from offset on. Returns the number read.
         /// </summary>
-        public int Receiv(ref List<byte> data, int offset, int count)
+        public int Receive(ref List<byte> data, int offset, int count)
         {
             byte[] buf = new byte[count];
             int n = 0;

@@ -34,7 +34,7 @@ namespace CALNEMEX.Radar.Connection
         /// Reads count bytes; they replace data from offset on. Returns the number read, fewer
         /// when the radar closes the connection.
         /// </summary>
-        public int Receiv(ref List<byte> data, int offset, int count)
+        public int Receive(ref List<byte> data, int offset, int count)
         {
             byte[] buf = new byte[count];
             int n = 0, r = 1;
