@@ -896,12 +896,12 @@ namespace CALNEMEX
             this.pan_Second.Controls.Add(this.gb_Graph_Set);
             this.pan_Second.Dock = System.Windows.Forms.DockStyle.Top;
             this.pan_Second.FillColor = System.Drawing.Color.Transparent;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeConnectionControls();
+            this.InitializeRoadControls();
+            this.InitializeParamsControls();
+            this.InitializeNetworkControls();
+            this.InitializeAlgorithmControls();
+            this.InitializePlotAndMenuControls();
         }
 
 #pragma warning restore format

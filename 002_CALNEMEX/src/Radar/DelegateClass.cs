@@ -1,7 +1,7 @@
 using System;
 using CALNEMEX.Model;
 
-// RadarController.cs and MainForm.3.cs name these through the global namespace DelegateClass.
+// RadarController.cs and MainForm.RadarEvents.cs name these through the global namespace DelegateClass.
 namespace DelegateClass
 {
     /// <summary>

@@ -10,7 +10,7 @@ namespace CALNEMEX
 
     public partial class MainForm : UIForm
     {
-        private void InitializeComponentPart4()
+        private void InitializeParamsControls()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             this.lb_RoadWidth6.TextAlign = ContentAlignment.MiddleLeft;

@@ -26,7 +26,7 @@ namespace CALNEMEX
         /// Designer-style layout for the chart range and connection panels; pan_COM and pan_Net
         /// both fill pan_Conn_Middle, and rb_COM starts checked, making serial the default link.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeConnectionControls()
         {
             pan_Second.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             pan_Second.Location = new System.Drawing.Point(0, 94);

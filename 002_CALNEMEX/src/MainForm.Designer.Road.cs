@@ -42,7 +42,7 @@ namespace CALNEMEX
         /// write buttons. The radar-mode and all seven direction lists hold the same three items in
         /// the same order; ranges appear only as watermark and tooltip text.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeRoadControls()
         {
             this.btn_RadarMode_Write.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_RadarMode_Write.Click += new System.EventHandler(this.btn_RadarMode_Write_Click);

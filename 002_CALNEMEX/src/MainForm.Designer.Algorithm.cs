@@ -10,7 +10,7 @@ namespace CALNEMEX
         /// <summary>
         /// Parameter rows sit 35 px apart; each box's tooltip repeats its watermark range.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeAlgorithmControls()
         {
             this.lb_TriggleWidth.Text = "Alogrithm Param14：";
             this.lb_TriggleWidth.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

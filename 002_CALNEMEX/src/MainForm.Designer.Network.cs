@@ -2,7 +2,7 @@ namespace CALNEMEX
 {
     partial class MainForm
     {
-        void InitializeComponentPart5()
+        void InitializeNetworkControls()
         {
             btn_Output_Read.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
             btn_Output_Read.Location = new System.Drawing.Point(333, 27);

@@ -5,9 +5,9 @@ namespace CALNEMEX
 #pragma warning disable format
 
 		/// <summary>
-		/// 设计器代码的最后部分：算法参数前三行、图表、菜单、定时器与窗体本身
+		/// 设计器代码：算法参数前三行、图表、菜单、定时器与窗体本身
 		/// </summary>
-		private void InitializeComponentPart7()
+		private void InitializePlotAndMenuControls()
 		{
             this.btn_VMinEnergy_Read.Click += new System.EventHandler(this.btn_VMinEnergy_Read_Click);
             // 
