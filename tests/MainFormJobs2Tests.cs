@@ -187,7 +187,7 @@ namespace Tests
                 w.Click("btn_Count");
                 w.WaitDialog(L("StartCountCondition"));
                 w.Connect();
-                RunningMainForm.WaitFor(() => w.Ui(() => w.Get<List<LaneInfo>>("lanList").Count(l => l.LaneWidth > 0) == 4 && w.Get<double>("countLine") == 30 && w.Get<int>("countMode") == 0), "lanes, count line and mode read");
+                RunningMainForm.WaitFor(() => w.Ui(() => w.Get<List<LaneInfo>>("laneList").Count(l => l.LaneWidth > 0) == 4 && w.Get<double>("countLine") == 30 && w.Get<int>("countMode") == 0), "lanes, count line and mode read");
                 w.Click("btn_Count");
                 var counts = w.Get<ConcurrentDictionary<int, int>>("_tarCountByLaneDict");
                 RunningMainForm.WaitFor(() => counts.Any(c => c.Value > 0), "a crossing of the 30 m line counted", 15000);

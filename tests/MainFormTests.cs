@@ -71,8 +71,8 @@ namespace Tests
                     var timer = Field<System.Timers.Timer>(form, "timer_FrameSum");
                     Assert.Equal(1000, timer.Interval);
                     Assert.Equal("timer_FrameSum_Elapsed", Field<Delegate>(timer, "onIntervalElapsed").Method.Name);
-                    Assert.Equal("FirstForm_Load", Handler(form, typeof(Form), "LoadEvent"));
-                    Assert.Equal("FirstForm_FormClosed", Handler(form, typeof(Form), "FormClosedEvent"));
+                    Assert.Equal("MainForm_Load", Handler(form, typeof(Form), "LoadEvent"));
+                    Assert.Equal("MainForm_FormClosed", Handler(form, typeof(Form), "FormClosedEvent"));
                     form.Close();
                 }
                 LanguageManager.Instance.ChangeLanguage(new CultureInfo("zh-CN"));

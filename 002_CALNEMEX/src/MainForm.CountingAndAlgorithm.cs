@@ -42,7 +42,7 @@ namespace CALNEMEX
             {
                 // Counting starts only when lanes exist, the count line is positive, and the mode
                 // is 0 or 1. Stopping needs none of these checks.
-                if (lanList == null || lanList.Count <= 0 || countLine <= 0 || (countMode != 0 && countMode != 1))
+                if (laneList == null || laneList.Count <= 0 || countLine <= 0 || (countMode != 0 && countMode != 1))
                 {
                     ShowErrorDialog(LanguageManager.Instance["StartCountCondition"], false);
                     return;
@@ -97,7 +97,7 @@ namespace CALNEMEX
                     // Lane ranges are half-open, [LaneXLeft, LaneXRight), so a point on a shared
                     // border belongs to the lane on its right. Lanes with zero width are skipped.
                     // When no lane matches, LaneNo is set to 0, and the counters ignore lane 0.
-                    var lane = lanList.Find(a => a.LaneWidth != 0 && p.Distance_Lat < a.LaneXRight && p.Distance_Lat >= a.LaneXLeft);
+                    var lane = laneList.Find(a => a.LaneWidth != 0 && p.Distance_Lat < a.LaneXRight && p.Distance_Lat >= a.LaneXLeft);
 
                     if (lane != null)
                     {
@@ -251,7 +251,7 @@ namespace CALNEMEX
         {
             // These lanes are four lanes 3.8 m wide running from −9.2 to 6.0. Each right edge
             // matches the next lane's left edge within floating-point error.
-            lanList = new List<LaneInfo>() {
+            laneList = new List<LaneInfo>() {
             new LaneInfo(){ LaneNo = 1,LaneWidth = 3.8,LaneXLeft = -9.2,
                     LaneDirection = Direction.Come,LaneXMiddle= -7.299999999999999,LaneXRight = -5.3999999999999995 },
             new LaneInfo(){ LaneNo = 2,LaneWidth = 3.8,LaneXLeft = -5.4,
@@ -468,7 +468,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_VInitSNR_Write_Click(object sender, EventArgs e)
         {
-            setAlogIntParam(FunctionCode.SetVDetectInitSNR, tb_VInitSNR, 320, 1000, LanguageManager.Instance["VInitSNR"]);
+            setAlgoIntParam(FunctionCode.SetVDetectInitSNR, tb_VInitSNR, 320, 1000, LanguageManager.Instance["VInitSNR"]);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace CALNEMEX
         /// <param name="min"></param>
         /// <param name="max"></param>
         /// <param name="tipMsg"></param>
-        private void setAlogIntParam(FunctionCode code, UITextBox tb, int min, int max, string tipMsg)
+        private void setAlgoIntParam(FunctionCode code, UITextBox tb, int min, int max, string tipMsg)
         {
             if (!isConnectRadar())
             {
@@ -511,8 +511,8 @@ namespace CALNEMEX
                 codes.Add((byte)((value) & 0xFF));
 
                 // The write runs off the UI thread. The UI is updated through Invoke inside
-                // EnableAlogControll.
-                Task.Factory.StartNew(() => setAlogUInt16ParamTask(codes,value,code));
+                // EnableAlgoControl.
+                Task.Factory.StartNew(() => setAlgoUInt16ParamTask(codes,value,code));
             }
             catch (Exception ex)
             {
@@ -525,7 +525,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="data"></param>
         /// <param name="num"></param>
-        private void setAlogUInt16ParamTask(object data ,object num ,object cmd)
+        private void setAlgoUInt16ParamTask(object data ,object num ,object cmd)
         {
             int iValue = (int)num;
 
@@ -536,7 +536,7 @@ namespace CALNEMEX
             if (null == dataList || dataList.Count != 2) return;
 
             //禁用UI
-            EnableAlogControll(code, false);
+            EnableAlgoControl(code, false);
             try
             {
                 if (SaveTempParamsResult(code, dataList))
@@ -558,11 +558,11 @@ namespace CALNEMEX
             }
             catch (Exception ex)
             {
-                Log.Error("setAlogIntParamTask Ex \r\n " + ex.ToString());
+                Log.Error("setAlgoUInt16ParamTask Ex \r\n " + ex.ToString());
             }
             finally
             {
-                EnableAlogControll(code, true);
+                EnableAlgoControl(code, true);
             }
         }
 
@@ -571,7 +571,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="code"></param>
         /// <param name="v"></param>
-        private void EnableAlogControll(FunctionCode code, bool v)
+        private void EnableAlgoControl(FunctionCode code, bool v)
         {
             // Invoke blocks until the UI thread runs the update. Codes not listed in this switch
             // leave every control enabled.
@@ -678,7 +678,7 @@ namespace CALNEMEX
 
         private void btn_VSNRByRangStep_Write_Click(object sender, EventArgs e)
         {
-            setAlogIntParam(FunctionCode.SetVDetectSNRByRStep, tb_VSNRByRangStep, 0, 10, LanguageManager.Instance["VSNRByRangStep"]);
+            setAlgoIntParam(FunctionCode.SetVDetectSNRByRStep, tb_VSNRByRangStep, 0, 10, LanguageManager.Instance["VSNRByRangStep"]);
         }
         #endregion
 
@@ -705,7 +705,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_VMinEnergy_Write_Click(object sender, EventArgs e)
         {
-            setAlogIntParam(FunctionCode.SetVDetectMinEnergy, tb_VMinEnergy, 1500, 3000, LanguageManager.Instance["VMinEnergy"]);
+            setAlgoIntParam(FunctionCode.SetVDetectMinEnergy, tb_VMinEnergy, 1500, 3000, LanguageManager.Instance["VMinEnergy"]);
         }
 
 
@@ -732,7 +732,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ComeRangSNRLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogIntParam(FunctionCode.SetComeRDetectSRNLimit, tb_ComeRangSNRLimit, 500, 2000, LanguageManager.Instance["ComeRangSNRLimit"]);
+            setAlgoIntParam(FunctionCode.SetComeRDetectSRNLimit, tb_ComeRangSNRLimit, 500, 2000, LanguageManager.Instance["ComeRangSNRLimit"]);
         }
 
 
@@ -760,7 +760,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_GoRangSNRLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogIntParam(FunctionCode.SetGoRDetectSRNLimit, tb_GoRangSNRLimit, 500, 2000, LanguageManager.Instance["GoRangSNRLimit"]);
+            setAlgoIntParam(FunctionCode.SetGoRDetectSRNLimit, tb_GoRangSNRLimit, 500, 2000, LanguageManager.Instance["GoRangSNRLimit"]);
         }
 
         #region  (27)聚类点云合井的速度条件――来车速度Vx的绝对值上限
@@ -787,7 +787,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ClusterVxLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetClusterVxLimit, tb_ClusterVxLimit, 0.5f, 3.8f, LanguageManager.Instance["ClusterVxLimit"]);
+            setAlgoFloatParam(FunctionCode.SetClusterVxLimit, tb_ClusterVxLimit, 0.5f, 3.8f, LanguageManager.Instance["ClusterVxLimit"]);
         }
         #endregion
 
@@ -799,7 +799,7 @@ namespace CALNEMEX
         /// <param name="min"></param>
         /// <param name="max"></param>
         /// <param name="tipMsg"></param>
-        private void setAlogFloatParam(FunctionCode code, UITextBox tb, float min, float max, string tipMsg)
+        private void setAlgoFloatParam(FunctionCode code, UITextBox tb, float min, float max, string tipMsg)
         {
             if (!isConnectRadar())
             {
@@ -830,7 +830,7 @@ namespace CALNEMEX
                 // The float is sent as the 4 bytes from BitConverter, in the machine's byte order.
                 codes.AddRange(BitConverter.GetBytes(value));
 
-                Task.Factory.StartNew(() => setAlogFloatParamTask(codes, value, code));
+                Task.Factory.StartNew(() => setAlgoFloatParamTask(codes, value, code));
             }
             catch (Exception ex)
             {
@@ -843,7 +843,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="data"></param>
         /// <param name="num"></param>
-        private void setAlogFloatParamTask(object data, object num, object cmd)
+        private void setAlgoFloatParamTask(object data, object num, object cmd)
         {
             float vValue = (float)num;
 
@@ -854,7 +854,7 @@ namespace CALNEMEX
             if (null == dataList || dataList.Count != 4) return;
 
             //禁用UI
-            EnableAlogControll(code, false);
+            EnableAlgoControl(code, false);
             try
             {
                 // The confirmation requires the value read back in floatTemp to be within 1e-4 of
@@ -881,11 +881,11 @@ namespace CALNEMEX
             }
             catch (Exception ex)
             {
-                Log.Error("setAlogFloatParamTask Ex \r\n " + ex.ToString());
+                Log.Error("setAlgoFloatParamTask Ex \r\n " + ex.ToString());
             }
             finally
             {
-                EnableAlogControll(code, true);
+                EnableAlgoControl(code, true);
             }
         }
 
@@ -913,7 +913,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ClusterRyLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetClusterRyLimit, tb_ClusterRyLimit, 4.2f, 10, LanguageManager.Instance["ClusterRyLimit"]);
+            setAlgoFloatParam(FunctionCode.SetClusterRyLimit, tb_ClusterRyLimit, 4.2f, 10, LanguageManager.Instance["ClusterRyLimit"]);
         }
 
         #endregion
@@ -942,7 +942,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ObjectVxLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetObjectVxLimit, tb_ObjectVxLimit, 0.5f, 3.8f, LanguageManager.Instance["ObjectVxLimit"]);
+            setAlgoFloatParam(FunctionCode.SetObjectVxLimit, tb_ObjectVxLimit, 0.5f, 3.8f, LanguageManager.Instance["ObjectVxLimit"]);
         }
         #endregion
 
@@ -970,7 +970,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ObjectRyLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetObjectRyLimit, tb_ObjectRyLimit, 4.2f, 10, LanguageManager.Instance["ObjectRyLimit"]);
+            setAlgoFloatParam(FunctionCode.SetObjectRyLimit, tb_ObjectRyLimit, 4.2f, 10, LanguageManager.Instance["ObjectRyLimit"]);
         }
         #endregion
 
@@ -998,7 +998,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_BigCombineRxLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetCombineRxLimit, tb_BigCombineRxLimit, 0.5f, 3.8f, LanguageManager.Instance["CombineRxLimitError"]);
+            setAlgoFloatParam(FunctionCode.SetCombineRxLimit, tb_BigCombineRxLimit, 0.5f, 3.8f, LanguageManager.Instance["CombineRxLimitError"]);
         }
         #endregion
 
@@ -1026,7 +1026,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_BigCombineRyLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetCombineRyLimit, tb_BigCombineRyLimit, 4.2f, 25, LanguageManager.Instance["CombineRyLimitError"]);
+            setAlgoFloatParam(FunctionCode.SetCombineRyLimit, tb_BigCombineRyLimit, 4.2f, 25, LanguageManager.Instance["CombineRyLimitError"]);
         }
         #endregion
 
@@ -1054,7 +1054,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_CollisionXThres_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetCollisionRxLimit, tb_CollisionXThres, 0, 3.8f, LanguageManager.Instance["CollisionRxLimitError"]);
+            setAlgoFloatParam(FunctionCode.SetCollisionRxLimit, tb_CollisionXThres, 0, 3.8f, LanguageManager.Instance["CollisionRxLimitError"]);
         }
         #endregion
 
@@ -1083,7 +1083,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_CollisionYThres_Write_Click(object sender, EventArgs e)
         {
-            setAlogFloatParam(FunctionCode.SetCollisionRyLimit, tb_CollisionYThres, 0, 5f, LanguageManager.Instance["CollisionRyLimitError"]);
+            setAlgoFloatParam(FunctionCode.SetCollisionRyLimit, tb_CollisionYThres, 0, 5f, LanguageManager.Instance["CollisionRyLimitError"]);
         }
         #endregion
 
@@ -1138,9 +1138,9 @@ namespace CALNEMEX
                 // The width is sent in tenths, rounded, as two bytes with the high byte first. For
                 // example, 1.5 becomes 15, which is 0x00, 0x0F. The range 0.1 to 2 maps to 1 to
                 // 20.
-                int insValue = (int)Math.Round(fValue * 10, 0);
-                codes.Add((byte)((insValue >> 8) & 0xFF));
-                codes.Add((byte)((insValue) & 0xFF));
+                int tenths = (int)Math.Round(fValue * 10, 0);
+                codes.Add((byte)((tenths >> 8) & 0xFF));
+                codes.Add((byte)((tenths) & 0xFF));
 
                 Task.Factory.StartNew(() => setTriggleWidthTask(codes, fValue));
             }
@@ -1165,7 +1165,7 @@ namespace CALNEMEX
             if (null == dataList || dataList.Count != 2) return;
 
             //禁用UI
-            EnableAlogControll(code, false);
+            EnableAlgoControl(code, false);
             try
             {
                 // The read-back floatTemp is compared with the width in its original units, not in
@@ -1195,7 +1195,7 @@ namespace CALNEMEX
             }
             finally
             {
-                EnableAlogControll(code, true);
+                EnableAlgoControl(code, true);
             }
         }
         #endregion

@@ -22,7 +22,7 @@ namespace CALNEMEX
         /// Shows a localized success tip for three seconds when a static target is detected; a
         /// missing translation key falls back to an empty string.
         /// </summary>
-        private void cd()
+        private void ShowStaticTargetTip()
         {
             ShowSuccessTip(LanguageManager.Instance["RadarStaticTargetDetectSuccess"] ?? "", 3000);
         }

@@ -299,8 +299,8 @@ namespace CALNEMEX
             this.Name = "MainForm";
             this.Text = "CALNEMEX";
             this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 1000, 750);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FirstForm_FormClosed);
-            this.Load += new System.EventHandler(this.FirstForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.uiSplitContainer1.Panel1.ResumeLayout(false);

@@ -138,7 +138,7 @@ namespace CALNEMEX
             }
         }
 
-        private void EnableControll(bool en)
+        private void EnableParamPanels(bool en)
         {
             // Runs through Invoke because it is called from background tasks and controls may only
             // be changed on the UI thread.
@@ -146,7 +146,6 @@ namespace CALNEMEX
             {
                 pan_Params.Enabled = en;
                 pan_button.Enabled = en;
-                pan_Params.Enabled = en;
             })));
         }
 
@@ -857,7 +856,7 @@ namespace CALNEMEX
             if (list == null || list.Count != 1) return;
             // Locks the whole parameter panel and button panel rather than one group while the
             // write is running.
-            EnableControll(false);
+            EnableParamPanels(false);
             try
             {
                 // Same three-step check: accepted, echo matches, then saved.
@@ -877,7 +876,7 @@ namespace CALNEMEX
             }
             finally
             {
-                EnableControll(true);
+                EnableParamPanels(true);
             }
         }
         private void ts_RadarRestart_Click(object sender, EventArgs e)

@@ -279,13 +279,13 @@ namespace CALNEMEX
         private void UpdateRoad(ParamsClass param)
         {
             // Clearing first means repeated parameter events never pile up duplicate lanes.
-            lanList.Clear();
+            laneList.Clear();
 
             double xStart = param.OriginX;
 
             if (param.RoadWidth1 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 1,
                     LaneWidth = param.RoadWidth1,
@@ -300,7 +300,7 @@ namespace CALNEMEX
             }
             if (param.RoadWidth2 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 2,
                     LaneWidth = param.RoadWidth2,
@@ -313,7 +313,7 @@ namespace CALNEMEX
             }
             if (param.RoadWidth3 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 3,
                     LaneWidth = param.RoadWidth3,
@@ -326,7 +326,7 @@ namespace CALNEMEX
             }
             if (param.RoadWidth4 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 4,
                     LaneWidth = param.RoadWidth4,
@@ -339,7 +339,7 @@ namespace CALNEMEX
             }
             if (param.RoadWidth5 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 5,
                     LaneWidth = param.RoadWidth5,
@@ -352,7 +352,7 @@ namespace CALNEMEX
             }
             if (param.RoadWidth6 > 0)
             {
-                lanList.Add(new LaneInfo()
+                laneList.Add(new LaneInfo()
                 {
                     LaneNo = 6,
                     LaneWidth = param.RoadWidth6,
@@ -382,7 +382,7 @@ namespace CALNEMEX
                 this.Invoke(new Action(() =>
                 {
                     tb_BigCarEnergy.Text = $"{carLimit.BigCarLimit:F0}";
-                    tb_BigCarCount.Text = $"{carLimit.BigCatLimitNum:F0}";
+                    tb_BigCarCount.Text = $"{carLimit.BigCarLimitNum:F0}";
                     tb_MotorVehicleEnergy.Text = $"{carLimit.MotorVehicleLimit:F0}";
                     tb_MotorVehicleCount.Text = $"{carLimit.MotorVehicleLimitNum:F0}";
                     // The radar sends the non-vehicle filter as a number, and only 1 counts as on.
@@ -504,7 +504,7 @@ namespace CALNEMEX
         {
             try
             {
-                this.Invoke(new Action(cd));
+                this.Invoke(new Action(ShowStaticTargetTip));
             }
             catch (Exception ex)
             {
@@ -636,7 +636,7 @@ namespace CALNEMEX
                 Tool.ClearControl(gb_Other);
                 Tool.ClearControl(gb_Algorithm);
 
-                lanList.Clear();
+                laneList.Clear();
 
                 countLine = 0;
                 angleH = 0;

@@ -230,7 +230,7 @@ namespace CALNEMEX
 			}
 			catch (Exception ex)
 			{
-				Log.Error("btn_Install_Read_Click Ex \r\n " + ex.ToString());
+				Log.Error("btn_Install_Write_Click Ex \r\n " + ex.ToString());
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetInstallParams, list) && InstallParamsObjectEqual(install) && SaveParamsResult())
@@ -260,7 +260,7 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
@@ -338,7 +338,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetOtherParams, list) && OtherParamsObjectEqual(other) && SaveParamsResult())
@@ -356,7 +356,7 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
@@ -430,7 +430,7 @@ namespace CALNEMEX
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo8"], 0, 10, 0), words: false);
 					return;
 				}
-				if (IsDirection(result8) && (result > 0.0 && IsDirection(result9) || (result2 > 0.0 && IsDirection(result10)) || (result3 > 0.0 && IsDirection(result11)) || (result4 > 0.0 && IsDirection(result12)) || (result5 > 0.0 && IsDirection(result13)) || (result6 > 0.0 && IsDirection(result14))))
+				if (IsInvalidDirection(result8) && (result > 0.0 && IsInvalidDirection(result9) || (result2 > 0.0 && IsInvalidDirection(result10)) || (result3 > 0.0 && IsInvalidDirection(result11)) || (result4 > 0.0 && IsInvalidDirection(result12)) || (result5 > 0.0 && IsInvalidDirection(result13)) || (result6 > 0.0 && IsInvalidDirection(result14))))
                     {
                         ShowErrorDialog(string.Format(LanguageManager.Instance["DirectionError"]), words: false);
 					return;
@@ -441,12 +441,12 @@ namespace CALNEMEX
 				list.Add((byte)(result4 * 10.0));
 				list.Add((byte)(result5 * 10.0));
 				list.Add((byte)(result6 * 10.0));
-				result9 = ((result == 0.0 && IsDirection(result9)) ? 1 : result9);
-				result10 = ((result2 == 0.0 && IsDirection(result10)) ? 1 : result10);
-				result11 = ((result3 == 0.0 && IsDirection(result11)) ? 1 : result11);
-				result12 = ((result4 == 0.0 && IsDirection(result12)) ? 1 : result12);
-				result13 = ((result5 == 0.0 && IsDirection(result13)) ? 1 : result13);
-				result14 = ((result6 == 0.0 && IsDirection(result14)) ? 1 : result14);
+				result9 = ((result == 0.0 && IsInvalidDirection(result9)) ? 1 : result9);
+				result10 = ((result2 == 0.0 && IsInvalidDirection(result10)) ? 1 : result10);
+				result11 = ((result3 == 0.0 && IsInvalidDirection(result11)) ? 1 : result11);
+				result12 = ((result4 == 0.0 && IsInvalidDirection(result12)) ? 1 : result12);
+				result13 = ((result5 == 0.0 && IsInvalidDirection(result13)) ? 1 : result13);
+				result14 = ((result6 == 0.0 && IsInvalidDirection(result14)) ? 1 : result14);
 				byte b = (byte)(((result12 & 3) << 6) + ((result11 & 3) << 4) + ((result10 & 3) << 2) + ((result9 & 3) << 0));
 				byte b2 = (byte)(((result14 & 3) << 2) + ((result13 & 3) << 0));
 				list.Add(b);
@@ -460,12 +460,12 @@ namespace CALNEMEX
 					RoadWidth4 = result4,
 					RoadWidth5 = result5,
 					RoadWidth6 = result6,
-					RoadDirection1 = (EnumClass.Direction)((result == 0.0 && IsDirection(result9)) ? 1 : result9),
-					RoadDirection2 = (EnumClass.Direction)((result2 == 0.0 && IsDirection(result10)) ? 1 : result10),
-					RoadDirection3 = (EnumClass.Direction)((result3 == 0.0 && IsDirection(result11)) ? 1 : result11),
-					RoadDirection4 = (EnumClass.Direction)((result4 == 0.0 && IsDirection(result12)) ? 1 : result12),
-					RoadDirection5 = (EnumClass.Direction)((result5 == 0.0 && IsDirection(result13)) ? 1 : result13),
-					RoadDirection6 = (EnumClass.Direction)((result6 == 0.0 && IsDirection(result14)) ? 1 : result14)
+					RoadDirection1 = (EnumClass.Direction)((result == 0.0 && IsInvalidDirection(result9)) ? 1 : result9),
+					RoadDirection2 = (EnumClass.Direction)((result2 == 0.0 && IsInvalidDirection(result10)) ? 1 : result10),
+					RoadDirection3 = (EnumClass.Direction)((result3 == 0.0 && IsInvalidDirection(result11)) ? 1 : result11),
+					RoadDirection4 = (EnumClass.Direction)((result4 == 0.0 && IsInvalidDirection(result12)) ? 1 : result12),
+					RoadDirection5 = (EnumClass.Direction)((result5 == 0.0 && IsInvalidDirection(result13)) ? 1 : result13),
+					RoadDirection6 = (EnumClass.Direction)((result6 == 0.0 && IsInvalidDirection(result14)) ? 1 : result14)
 				};
 				Task.Factory.StartNew(delegate
 				{
@@ -477,8 +477,8 @@ namespace CALNEMEX
 				Log.Error("btn_RoadParams_Write_Click Ex \r\n " + ex.ToString());
 			}
 		}
-        private bool IsDirection(int dir) {
-            return dir != 1 && dir != 2 && (dir != 3);
+        private bool IsInvalidDirection(int dir) {
+            return dir != 1 && dir != 2 && dir != 3;
         }
         private void setRoadParams(object data, object para)
 		{
@@ -488,7 +488,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetRoadParams, list) && RoadObjectEqual(parasClass) && SaveParamsResult())
@@ -506,7 +506,7 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
@@ -566,7 +566,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetSnapshot, list) && num2 == indexTemp && SaveParamsResult())
@@ -584,7 +584,7 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace CALNEMEX
 			}
 			catch (Exception ex)
 			{
-				Log.Error("btn_Snapshot_Write_Click Ex \r\n " + ex.ToString());
+				Log.Error("btn_SnapshotDistance_Write_Click Ex \r\n " + ex.ToString());
 			}
 		}
 
@@ -640,7 +640,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetSnapshotDistance, list) && !double.IsNaN(distanceTemp) && Math.Abs(num - distanceTemp) < 0.1 && SaveParamsResult())
@@ -654,11 +654,11 @@ namespace CALNEMEX
 			}
 			catch (Exception ex)
 			{
-				Log.Error("setSnapshotParams Ex \r\n " + ex.ToString());
+				Log.Error("setSnapshotDistanceParams Ex \r\n " + ex.ToString());
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
@@ -716,7 +716,7 @@ namespace CALNEMEX
 				CarLimit limit = new CarLimit
 				{
 					BigCarLimit = result,
-					BigCatLimitNum = result2,
+					BigCarLimitNum = result2,
 					MotorVehicleLimit = result3,
 					MotorVehicleLimitNum = result4,
 					FilterNonVehicle = (cb_FilterNonVehicle.Checked ? 1 : 0)
@@ -740,7 +740,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetCarLimit, list) && CarLimitObjectEqual(limit) && SaveParamsResult())
@@ -758,13 +758,13 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 
 		private bool CarLimitObjectEqual(CarLimit limit)
 		{
-			if (limit != null && limitTemp != null && limit.BigCarLimit == limitTemp.BigCarLimit && limit.BigCatLimitNum == limitTemp.BigCatLimitNum && limit.MotorVehicleLimit == limitTemp.MotorVehicleLimit && limit.MotorVehicleLimitNum == limitTemp.MotorVehicleLimitNum && limit.FilterNonVehicle == limitTemp.FilterNonVehicle)
+			if (limit != null && limitTemp != null && limit.BigCarLimit == limitTemp.BigCarLimit && limit.BigCarLimitNum == limitTemp.BigCarLimitNum && limit.MotorVehicleLimit == limitTemp.MotorVehicleLimit && limit.MotorVehicleLimitNum == limitTemp.MotorVehicleLimitNum && limit.FilterNonVehicle == limitTemp.FilterNonVehicle)
 			{
 				return true;
 			}
@@ -821,7 +821,7 @@ namespace CALNEMEX
 			{
 				return;
 			}
-			EnableControll(en: false);
+			EnableParamPanels(en: false);
 			try
 			{
 				if (SaveTempParamsResult(FunctionCode.SetRadarMode, list) && num2 == indexTemp && SaveParamsResult())
@@ -839,7 +839,7 @@ namespace CALNEMEX
 			}
 			finally
 			{
-				EnableControll(en: true);
+				EnableParamPanels(en: true);
 			}
 		}
 	}

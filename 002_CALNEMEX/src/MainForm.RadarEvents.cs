@@ -672,7 +672,7 @@ namespace CALNEMEX
             }
             catch (Exception ex)
             {
-                Log.Error("RadarProtocol_snapshotEvent Ex\r\n" + ex.ToString());
+                Log.Error("RadarProtocol_freqIdEvent Ex\r\n" + ex.ToString());
             }
         }
 

@@ -414,7 +414,7 @@ namespace CALNEMEX
             {
                 // The graph is rebuilt from the lane list, count line and horizontal angle. A
                 // failure is only logged, so the old plot stays as it was.
-                Nplot.NplotControls.InitNplot(myplot, lanList, startCount, countLine, angleH);
+                Nplot.NplotControls.InitNplot(myplot, laneList, startCount, countLine, angleH);
             }
             catch (Exception ex)
             {
@@ -472,7 +472,7 @@ namespace CALNEMEX
         /// <summary>
         /// 关闭初始化
         /// </summary>
-        private void FirstForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Any child process that is still running is killed on close, so it does not outlive
             // the tool.

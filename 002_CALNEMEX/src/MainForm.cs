@@ -52,7 +52,7 @@ namespace CALNEMEX
         /// </summary>
         private int isTempSaveSuccess = -1;
         private Process process;
-        private List<LaneInfo> lanList = new List<LaneInfo>();
+        private List<LaneInfo> laneList = new List<LaneInfo>();
         /// <summary>
         /// 图像使用到的端口号，用于记录信息保存
         /// </summary>
@@ -145,10 +145,10 @@ namespace CALNEMEX
         #endregion
 
         /// <summary>
-        /// Set while Ctrl is held so several controls can be picked and edited together, and
-        /// cleared when Ctrl is let go.
+        /// Set while a connect or disconnect click is being handled, so a second click meanwhile
+        /// is ignored.
         /// </summary>
-        private bool isClicking = false;//ctrl批量修改，是否多选的标记
+        private bool isClicking = false;
 
         private int initID;
 
@@ -183,7 +183,7 @@ namespace CALNEMEX
             InitializeComponent();
         }
 
-        private void FirstForm_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // Language is set first so that the later steps build and label their controls with
             // the right text.

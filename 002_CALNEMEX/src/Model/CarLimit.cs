@@ -13,7 +13,7 @@ namespace CALNEMEX.Model
         /// <summary>
         /// 大车计数限值
         /// </summary>
-        public int BigCatLimitNum { get; set; }
+        public int BigCarLimitNum { get; set; }
         /// <summary>
         /// 小车能量限值
         /// </summary>

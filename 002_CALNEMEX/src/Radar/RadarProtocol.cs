@@ -162,7 +162,7 @@ namespace CALNEMEX.Radar
             { FunctionCode.SetRoadParams, (r, d) => roadInfoEvent?.Invoke(r, Road(d, 0, new ParamsClass())) },
             { FunctionCode.SetSnapshot, (r, d) => snapshotEvent?.Invoke(r, d[0]) },
             { FunctionCode.SetSnapshotDistance, (r, d) => snapshotDistanceEvent?.Invoke(r, U16(d, 0) / 10.0) },
-            { FunctionCode.SetCarLimit, (r, d) => { ParamsClass p = Limit(d, 0, new ParamsClass()); carLimitEvent?.Invoke(r, new CarLimit { BigCarLimit = p.BigCarEnergy, BigCatLimitNum = p.BigCarCount, MotorVehicleLimit = p.MotorVehicleEnergy, MotorVehicleLimitNum = p.MotorVehicleCount, FilterNonVehicle = p.FilterNonVehicle ? 1 : 0 }); } },
+            { FunctionCode.SetCarLimit, (r, d) => { ParamsClass p = Limit(d, 0, new ParamsClass()); carLimitEvent?.Invoke(r, new CarLimit { BigCarLimit = p.BigCarEnergy, BigCarLimitNum = p.BigCarCount, MotorVehicleLimit = p.MotorVehicleEnergy, MotorVehicleLimitNum = p.MotorVehicleCount, FilterNonVehicle = p.FilterNonVehicle ? 1 : 0 }); } },
             { FunctionCode.SetRadarMode, (r, d) => radarModeEvent?.Invoke(r, d[0]) },
             { FunctionCode.SetFreqOrNormalMode, (r, d) => freqOrNormalModeEvent?.Invoke(r, d[0]) },
             { FunctionCode.SetEmissionPower, (r, d) => emissionPowerEvent?.Invoke(r, d[0]) },
