@@ -243,12 +243,12 @@ namespace CALNEMEX
                         btn_Set.Enabled = true;
 
                         //--------算法----
-                        tb_VInitSNR.Text = param.VInitSNR.ToString() ?? "";
-                        tb_VSNRByRangStep.Text = param.VSNRByRangStep.ToString() ?? "";
-                        tb_VMinEnergy.Text = param.VMinEnergy.ToString() ?? "";
+                        tb_VInitSNR.Text = param.VInitSNR.ToString();
+                        tb_VSNRByRangStep.Text = param.VSNRByRangStep.ToString();
+                        tb_VMinEnergy.Text = param.VMinEnergy.ToString();
 
-                        tb_ComeRangSNRLimit.Text = param.RComeSNRLimit.ToString() ?? "";
-                        tb_GoRangSNRLimit.Text = param.RGoSNRLimit.ToString() ?? "";
+                        tb_ComeRangSNRLimit.Text = param.RComeSNRLimit.ToString();
+                        tb_GoRangSNRLimit.Text = param.RGoSNRLimit.ToString();
                         tb_ClusterVxLimit.Text = param.ClusterVxLimit.ToString("f2");
                         tb_ClusterRyLimit.Text = param.ClusterRyLimit.ToString("f2");
                         tb_ObjectVxLimit.Text = param.ObjectVxLimit.ToString("f2");
@@ -519,7 +519,7 @@ namespace CALNEMEX
                 // reads it.
                 frameNum++;
 
-                List<TargetInfo> tarList = tars != null ? tars.Targets : null;
+                List<TargetInfo> tarList = tars?.Targets;
 
                 // The previous frame's points are cleared before the check, so an empty frame
                 // leaves the plot empty instead of showing stale targets.
@@ -799,7 +799,7 @@ namespace CALNEMEX
 
             gb_SaveTar.Visible = enable;
         }
-        private Boolean isDeviceConnected()
+        private bool isDeviceConnected()
         {
             return radar != null && radar.isConnected();
         }
@@ -859,7 +859,7 @@ namespace CALNEMEX
                 return;
             }
 
-            radar.SendCMD((byte)0x9f);
+            radar.SendCMD((int)FunctionCode.GetVRange);
         }
         private void btn_NormalMode_Click(object sender, EventArgs e)
         {

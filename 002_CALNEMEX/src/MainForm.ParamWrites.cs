@@ -30,15 +30,15 @@ namespace CALNEMEX
 {
 	public partial class MainForm : UIForm
 {
-		private void setFreqOrNormalMode(object data, object num)
+		private void setFreqOrNormalMode(object data, object mode)
 		{
-			int num2 = (int)num;
+			int modeIndex = (int)mode;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 1)
 			{
 				return;
 			}
-			string text = ModeToString(list[0]);
+			string modeText = ModeToString(list[0]);
 			Invoke((Action)delegate
 			{
 				btn_FreqMode.Enabled = false;
@@ -46,13 +46,13 @@ namespace CALNEMEX
 			});
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetFreqOrNormalMode, list) && num2 == indexTemp)
+				if (SaveTempParamsResult(FunctionCode.SetFreqOrNormalMode, list) && modeIndex == indexTemp)
 				{
-					ShowSuccessTip(string.Format(LanguageManager.Instance["EnterModeSuccessed"], text), 3000);
+					ShowSuccessTip(string.Format(LanguageManager.Instance["EnterModeSuccessed"], modeText), 3000);
 				}
 				else
 				{
-					ShowErrorTip(string.Format(LanguageManager.Instance["EnterModeFailed"], text), 3000);
+					ShowErrorTip(string.Format(LanguageManager.Instance["EnterModeFailed"], modeText), 3000);
 				}
 			}
 			catch (Exception ex)
@@ -74,7 +74,7 @@ namespace CALNEMEX
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (TargetInfo point in points)
 			{
-				stringBuilder.Append($"ID = {point.TargetID}; V = {((ParamsRead.VelocityUnit) ? ($"{point.Velocity:f1}" + "km/h") : ((double)point.Velocity / 3.6).ToString("f1") + "m/s")}; X = {point.Distance_Lat:f1}m; Y = {point.Distance_Long:f1}m; E = {point.Energy:f1}dB; \r\n");
+				stringBuilder.Append($"ID = {point.TargetID}; V = {((ParamsRead.VelocityUnit) ? ($"{point.Velocity:f1}" + "km/h") : (point.Velocity / 3.6).ToString("f1") + "m/s")}; X = {point.Distance_Lat:f1}m; Y = {point.Distance_Long:f1}m; E = {point.Energy:f1}dB; \r\n");
 			}
 			return stringBuilder.ToString();
 		}
@@ -117,7 +117,7 @@ namespace CALNEMEX
 		{
 			if (isConnectRadar())
 			{
-				radar.SendCMD(173);
+				radar.SendCMD((int)FunctionCode.GetEmissionMode);
 			}
 		}
 
@@ -146,24 +146,24 @@ namespace CALNEMEX
 			});
 		}
 
-		private void setEmissionPower(object data, object num)
+		private void setEmissionPower(object data, object mode)
 		{
-			int num2 = (int)num;
+			int modeIndex = (int)mode;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 1)
 			{
 				return;
 			}
-			string text = EmissionPowerToString(list[0]);
+			string modeText = EmissionPowerToString(list[0]);
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetEmissionPower, list) && num2 == indexTemp)
+				if (SaveTempParamsResult(FunctionCode.SetEmissionPower, list) && modeIndex == indexTemp)
 				{
-					ShowSuccessTip(string.Format(LanguageManager.Instance["EnterModeSuccessed"], text), 3000);
+					ShowSuccessTip(string.Format(LanguageManager.Instance["EnterModeSuccessed"], modeText), 3000);
 				}
 				else
 				{
-					ShowErrorTip(string.Format(LanguageManager.Instance["EnterModeFailed"], text), 3000);
+					ShowErrorTip(string.Format(LanguageManager.Instance["EnterModeFailed"], modeText), 3000);
 				}
 			}
 			catch (Exception ex)
@@ -196,32 +196,32 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				int result = -1;
-				double result2 = -65535.0;
-				double result3 = -65535.0;
-				if (!double.TryParse(tb_AngleH.Text, out result2) || result2 < -90.0 || result2 > 90.0)
+				int energyLimit = -1;
+				double angle = -65535.0;
+				double height = -65535.0;
+				if (!double.TryParse(tb_AngleH.Text, out angle) || angle < -90.0 || angle > 90.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo1"], -90, 90), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((short)(result2 * 10.0)).Reverse());
-				if (!double.TryParse(tb_Height.Text, out result3) || result3 < 0.0 || result3 > 10.0)
+				list.AddRange(BitConverter.GetBytes((short)(angle * 10.0)).Reverse());
+				if (!double.TryParse(tb_Height.Text, out height) || height < 0.0 || height > 10.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo2"], 0, 10), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((ushort)(result3 * 10.0)).Reverse());
-				if (!int.TryParse(tb_EnergyLimit.Text, out result) || result < 0 || result > 65535)
+				list.AddRange(BitConverter.GetBytes((ushort)(height * 10.0)).Reverse());
+				if (!int.TryParse(tb_EnergyLimit.Text, out energyLimit) || energyLimit < 0 || energyLimit > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo3"], 0, 6553.5), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((ushort)result).Reverse());
+				list.AddRange(BitConverter.GetBytes((ushort)energyLimit).Reverse());
 				InstallParams para = new InstallParams
 				{
-					Angle_H = result2,
-					Height = result3,
-					EnergyLimit = result
+					Angle_H = angle,
+					Height = height,
+					EnergyLimit = energyLimit
 				};
 				Task.Factory.StartNew(delegate
 				{
@@ -295,29 +295,29 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				int result = -1;
-				double result2 = -65535.0;
-				double result3 = -65535.0;
-				if (!int.TryParse(tb_Sensitivity.Text, out result) || result < 0 || result > 255)
+				int sensitivity = -1;
+				double speedDown = -65535.0;
+				double speedUp = -65535.0;
+				if (!int.TryParse(tb_Sensitivity.Text, out sensitivity) || sensitivity < 0 || sensitivity > 255)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo5"], 0, 255), words: false);
 					return;
 				}
-				list.Add((byte)result);
-				double.TryParse(tb_SpeedDown.Text, out result2);
-				double.TryParse(tb_SpeedUp.Text, out result3);
-				if (result2 < 0.0 || result3 < 0.0 || result2 > 320.0 || result3 > 320.0 || result2 >= result3)
+				list.Add((byte)sensitivity);
+				double.TryParse(tb_SpeedDown.Text, out speedDown);
+				double.TryParse(tb_SpeedUp.Text, out speedUp);
+				if (speedDown < 0.0 || speedUp < 0.0 || speedDown > 320.0 || speedUp > 320.0 || speedDown >= speedUp)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo6"], 0, 320), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((short)(result2 * 10.0)).Reverse());
-				list.AddRange(BitConverter.GetBytes((short)(result3 * 10.0)).Reverse());
+				list.AddRange(BitConverter.GetBytes((short)(speedDown * 10.0)).Reverse());
+				list.AddRange(BitConverter.GetBytes((short)(speedUp * 10.0)).Reverse());
 				OtherParams para = new OtherParams
 				{
-					Sensitivity = (ushort)result,
-					SpeedDown = result2,
-					SpeedUp = result3
+					Sensitivity = (ushort)sensitivity,
+					SpeedDown = speedDown,
+					SpeedUp = speedUp
 				};
 				Task.Factory.StartNew(delegate
 				{
@@ -391,81 +391,81 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				double result = 0.0;
-				double result2 = 0.0;
-				double result3 = 0.0;
-				double result4 = 0.0;
-				double result5 = 0.0;
-				double result6 = 0.0;
-				double result7 = -65535.0;
-				int result8 = -1;
-				int result9 = -1;
-				int result10 = -1;
-				int result11 = -1;
-				int result12 = -1;
-				int result13 = -1;
-				int result14 = -1;
+				double width1 = 0.0;
+				double width2 = 0.0;
+				double width3 = 0.0;
+				double width4 = 0.0;
+				double width5 = 0.0;
+				double width6 = 0.0;
+				double originX = -65535.0;
+				int allDirection = -1;
+				int direction1 = -1;
+				int direction2 = -1;
+				int direction3 = -1;
+				int direction4 = -1;
+				int direction5 = -1;
+				int direction6 = -1;
 
-                int.TryParse(cmb_Direction_All.SelectedValue?.ToString() ?? "", out result8);
-                int.TryParse(cmb_Direction1.SelectedValue?.ToString() ?? "", out result9);
-                int.TryParse(cmb_Direction2.SelectedValue?.ToString() ?? "", out result10);
-                int.TryParse(cmb_Direction3.SelectedValue?.ToString() ?? "", out result11);
-                int.TryParse(cmb_Direction4.SelectedValue?.ToString() ?? "", out result12);
-                int.TryParse(cmb_Direction5.SelectedValue?.ToString() ?? "", out result13);
-                int.TryParse(cmb_Direction6.SelectedValue?.ToString() ?? "", out result14);
-				if (!double.TryParse(tb_OriginX.Text, out result7) || result7 < -12.8 || result7 > 12.7)
+                int.TryParse(cmb_Direction_All.SelectedValue?.ToString() ?? "", out allDirection);
+                int.TryParse(cmb_Direction1.SelectedValue?.ToString() ?? "", out direction1);
+                int.TryParse(cmb_Direction2.SelectedValue?.ToString() ?? "", out direction2);
+                int.TryParse(cmb_Direction3.SelectedValue?.ToString() ?? "", out direction3);
+                int.TryParse(cmb_Direction4.SelectedValue?.ToString() ?? "", out direction4);
+                int.TryParse(cmb_Direction5.SelectedValue?.ToString() ?? "", out direction5);
+                int.TryParse(cmb_Direction6.SelectedValue?.ToString() ?? "", out direction6);
+				if (!double.TryParse(tb_OriginX.Text, out originX) || originX < -12.8 || originX > 12.7)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo7"], -12.8, 12.7), words: false);
 					return;
 				}
-				list.Add((byte)(sbyte)(result7 * 10.0));
-				double.TryParse(tb_RoadWidth1.Text, out result);
-				double.TryParse(tb_RoadWidth2.Text, out result2);
-				double.TryParse(tb_RoadWidth3.Text, out result3);
-				double.TryParse(tb_RoadWidth4.Text, out result4);
-				double.TryParse(tb_RoadWidth5.Text, out result5);
-				double.TryParse(tb_RoadWidth6.Text, out result6);
-				if (result < 0.0 || result > 10.0 || result2 < 0.0 || result2 > 10.0 || result3 < 0.0 || result3 > 10.0 || result4 < 0.0 || result4 > 10.0 || result5 < 0.0 || result5 > 10.0 || result6 < 0.0 || result6 > 10.0)
+				list.Add((byte)(sbyte)(originX * 10.0));
+				double.TryParse(tb_RoadWidth1.Text, out width1);
+				double.TryParse(tb_RoadWidth2.Text, out width2);
+				double.TryParse(tb_RoadWidth3.Text, out width3);
+				double.TryParse(tb_RoadWidth4.Text, out width4);
+				double.TryParse(tb_RoadWidth5.Text, out width5);
+				double.TryParse(tb_RoadWidth6.Text, out width6);
+				if (width1 < 0.0 || width1 > 10.0 || width2 < 0.0 || width2 > 10.0 || width3 < 0.0 || width3 > 10.0 || width4 < 0.0 || width4 > 10.0 || width5 < 0.0 || width5 > 10.0 || width6 < 0.0 || width6 > 10.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo8"], 0, 10, 0), words: false);
 					return;
 				}
-				if (IsInvalidDirection(result8) && (result > 0.0 && IsInvalidDirection(result9) || (result2 > 0.0 && IsInvalidDirection(result10)) || (result3 > 0.0 && IsInvalidDirection(result11)) || (result4 > 0.0 && IsInvalidDirection(result12)) || (result5 > 0.0 && IsInvalidDirection(result13)) || (result6 > 0.0 && IsInvalidDirection(result14))))
+				if (IsInvalidDirection(allDirection) && (width1 > 0.0 && IsInvalidDirection(direction1) || (width2 > 0.0 && IsInvalidDirection(direction2)) || (width3 > 0.0 && IsInvalidDirection(direction3)) || (width4 > 0.0 && IsInvalidDirection(direction4)) || (width5 > 0.0 && IsInvalidDirection(direction5)) || (width6 > 0.0 && IsInvalidDirection(direction6))))
                     {
-                        ShowErrorDialog(string.Format(LanguageManager.Instance["DirectionError"]), words: false);
+                        ShowErrorDialog(LanguageManager.Instance["DirectionError"], words: false);
 					return;
 				}
-				list.Add((byte)(result * 10.0));
-				list.Add((byte)(result2 * 10.0));
-				list.Add((byte)(result3 * 10.0));
-				list.Add((byte)(result4 * 10.0));
-				list.Add((byte)(result5 * 10.0));
-				list.Add((byte)(result6 * 10.0));
-				result9 = ((result == 0.0 && IsInvalidDirection(result9)) ? 1 : result9);
-				result10 = ((result2 == 0.0 && IsInvalidDirection(result10)) ? 1 : result10);
-				result11 = ((result3 == 0.0 && IsInvalidDirection(result11)) ? 1 : result11);
-				result12 = ((result4 == 0.0 && IsInvalidDirection(result12)) ? 1 : result12);
-				result13 = ((result5 == 0.0 && IsInvalidDirection(result13)) ? 1 : result13);
-				result14 = ((result6 == 0.0 && IsInvalidDirection(result14)) ? 1 : result14);
-				byte b = (byte)(((result12 & 3) << 6) + ((result11 & 3) << 4) + ((result10 & 3) << 2) + ((result9 & 3) << 0));
-				byte b2 = (byte)(((result14 & 3) << 2) + ((result13 & 3) << 0));
-				list.Add(b);
-				list.Add(b2);
+				list.Add((byte)(width1 * 10.0));
+				list.Add((byte)(width2 * 10.0));
+				list.Add((byte)(width3 * 10.0));
+				list.Add((byte)(width4 * 10.0));
+				list.Add((byte)(width5 * 10.0));
+				list.Add((byte)(width6 * 10.0));
+				direction1 = ((width1 == 0.0 && IsInvalidDirection(direction1)) ? 1 : direction1);
+				direction2 = ((width2 == 0.0 && IsInvalidDirection(direction2)) ? 1 : direction2);
+				direction3 = ((width3 == 0.0 && IsInvalidDirection(direction3)) ? 1 : direction3);
+				direction4 = ((width4 == 0.0 && IsInvalidDirection(direction4)) ? 1 : direction4);
+				direction5 = ((width5 == 0.0 && IsInvalidDirection(direction5)) ? 1 : direction5);
+				direction6 = ((width6 == 0.0 && IsInvalidDirection(direction6)) ? 1 : direction6);
+				byte directions1To4 = (byte)(((direction4 & 3) << 6) + ((direction3 & 3) << 4) + ((direction2 & 3) << 2) + (direction1 & 3));
+				byte directions5To6 = (byte)(((direction6 & 3) << 2) + (direction5 & 3));
+				list.Add(directions1To4);
+				list.Add(directions5To6);
 				ParamsClass para = new ParamsClass
 				{
-					OriginX = result7,
-					RoadWidth1 = result,
-					RoadWidth2 = result2,
-					RoadWidth3 = result3,
-					RoadWidth4 = result4,
-					RoadWidth5 = result5,
-					RoadWidth6 = result6,
-					RoadDirection1 = (EnumClass.Direction)((result == 0.0 && IsInvalidDirection(result9)) ? 1 : result9),
-					RoadDirection2 = (EnumClass.Direction)((result2 == 0.0 && IsInvalidDirection(result10)) ? 1 : result10),
-					RoadDirection3 = (EnumClass.Direction)((result3 == 0.0 && IsInvalidDirection(result11)) ? 1 : result11),
-					RoadDirection4 = (EnumClass.Direction)((result4 == 0.0 && IsInvalidDirection(result12)) ? 1 : result12),
-					RoadDirection5 = (EnumClass.Direction)((result5 == 0.0 && IsInvalidDirection(result13)) ? 1 : result13),
-					RoadDirection6 = (EnumClass.Direction)((result6 == 0.0 && IsInvalidDirection(result14)) ? 1 : result14)
+					OriginX = originX,
+					RoadWidth1 = width1,
+					RoadWidth2 = width2,
+					RoadWidth3 = width3,
+					RoadWidth4 = width4,
+					RoadWidth5 = width5,
+					RoadWidth6 = width6,
+					RoadDirection1 = (EnumClass.Direction)((width1 == 0.0 && IsInvalidDirection(direction1)) ? 1 : direction1),
+					RoadDirection2 = (EnumClass.Direction)((width2 == 0.0 && IsInvalidDirection(direction2)) ? 1 : direction2),
+					RoadDirection3 = (EnumClass.Direction)((width3 == 0.0 && IsInvalidDirection(direction3)) ? 1 : direction3),
+					RoadDirection4 = (EnumClass.Direction)((width4 == 0.0 && IsInvalidDirection(direction4)) ? 1 : direction4),
+					RoadDirection5 = (EnumClass.Direction)((width5 == 0.0 && IsInvalidDirection(direction5)) ? 1 : direction5),
+					RoadDirection6 = (EnumClass.Direction)((width6 == 0.0 && IsInvalidDirection(direction6)) ? 1 : direction6)
 				};
 				Task.Factory.StartNew(delegate
 				{
@@ -482,7 +482,7 @@ namespace CALNEMEX
         }
         private void setRoadParams(object data, object para)
 		{
-			ParamsClass parasClass = para as ParamsClass;
+			ParamsClass road = para as ParamsClass;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 9)
 			{
@@ -491,7 +491,7 @@ namespace CALNEMEX
 			EnableParamPanels(en: false);
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetRoadParams, list) && RoadObjectEqual(parasClass) && SaveParamsResult())
+				if (SaveTempParamsResult(FunctionCode.SetRoadParams, list) && RoadObjectEqual(road) && SaveParamsResult())
 				{
 					ShowSuccessTip(LanguageManager.Instance["SaveSuccessed"], 3000);
 				}
@@ -558,9 +558,9 @@ namespace CALNEMEX
 			}
 		}
 
-		private void setSnapshotParams(object data, object num)
+		private void setSnapshotParams(object data, object mode)
 		{
-			int num2 = (int)num;
+			int modeIndex = (int)mode;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 1)
 			{
@@ -569,7 +569,7 @@ namespace CALNEMEX
 			EnableParamPanels(en: false);
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetSnapshot, list) && num2 == indexTemp && SaveParamsResult())
+				if (SaveTempParamsResult(FunctionCode.SetSnapshot, list) && modeIndex == indexTemp && SaveParamsResult())
 				{
 					ShowSuccessTip(LanguageManager.Instance["SaveSuccessed"], 3000);
 				}
@@ -612,18 +612,18 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				double result = -1.0;
-				if (!double.TryParse(tb_SnapshotDistance.Text, out result) || result < 0.0 || result > 75.0)
+				double distance = -1.0;
+				if (!double.TryParse(tb_SnapshotDistance.Text, out distance) || distance < 0.0 || distance > 75.0)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo14"], 0, 75), words: false);
 					return;
 				}
-				uint num = (uint)(result * 10.0);
-				list.Add((byte)((num >> 8) & 0xFF));
-				list.Add((byte)(num & 0xFF));
+				uint decimetres = (uint)(distance * 10.0);
+				list.Add((byte)((decimetres >> 8) & 0xFF));
+				list.Add((byte)(decimetres & 0xFF));
 				Task.Factory.StartNew(delegate
 				{
-					setSnapshotDistanceParams(list, result);
+					setSnapshotDistanceParams(list, distance);
 				});
 			}
 			catch (Exception ex)
@@ -632,9 +632,9 @@ namespace CALNEMEX
 			}
 		}
 
-		private void setSnapshotDistanceParams(object data, object dis)
+		private void setSnapshotDistanceParams(object data, object distance)
 		{
-			double num = (double)dis;
+			double sentDistance = (double)distance;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 2)
 			{
@@ -643,7 +643,7 @@ namespace CALNEMEX
 			EnableParamPanels(en: false);
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetSnapshotDistance, list) && !double.IsNaN(distanceTemp) && Math.Abs(num - distanceTemp) < 0.1 && SaveParamsResult())
+				if (SaveTempParamsResult(FunctionCode.SetSnapshotDistance, list) && !double.IsNaN(distanceTemp) && Math.Abs(sentDistance - distanceTemp) < 0.1 && SaveParamsResult())
 				{
 					ShowSuccessTip(LanguageManager.Instance["SaveSuccessed"], 3000);
 				}
@@ -684,41 +684,41 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				int result = -1;
-				int result2 = -1;
-				int result3 = -1;
-				int result4 = -1;
-				if (!int.TryParse(tb_BigCarEnergy.Text, out result) || result < 0 || result > 65535)
+				int bigCarEnergy = -1;
+				int bigCarCount = -1;
+				int motorVehicleEnergy = -1;
+				int motorVehicleCount = -1;
+				if (!int.TryParse(tb_BigCarEnergy.Text, out bigCarEnergy) || bigCarEnergy < 0 || bigCarEnergy > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo10"], 0, 65535), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((ushort)result).Reverse());
-				if (!int.TryParse(tb_BigCarCount.Text, out result2) || result2 < 0 || result2 > 255)
+				list.AddRange(BitConverter.GetBytes((ushort)bigCarEnergy).Reverse());
+				if (!int.TryParse(tb_BigCarCount.Text, out bigCarCount) || bigCarCount < 0 || bigCarCount > 255)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo11"], 0, 255), words: false);
 					return;
 				}
-				list.Add((byte)result2);
-				if (!int.TryParse(tb_MotorVehicleEnergy.Text, out result3) || result3 < 0 || result3 > 65535)
+				list.Add((byte)bigCarCount);
+				if (!int.TryParse(tb_MotorVehicleEnergy.Text, out motorVehicleEnergy) || motorVehicleEnergy < 0 || motorVehicleEnergy > 65535)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo12"], 0, 65535), words: false);
 					return;
 				}
-				list.AddRange(BitConverter.GetBytes((ushort)result3).Reverse());
-				if (!int.TryParse(tb_MotorVehicleCount.Text, out result4) || result4 < 0 || result4 > 255)
+				list.AddRange(BitConverter.GetBytes((ushort)motorVehicleEnergy).Reverse());
+				if (!int.TryParse(tb_MotorVehicleCount.Text, out motorVehicleCount) || motorVehicleCount < 0 || motorVehicleCount > 255)
 				{
 					ShowErrorDialog(string.Format(LanguageManager.Instance["ParamsErrorInfo13"], 0, 255), words: false);
 					return;
 				}
-				list.Add((byte)result4);
+				list.Add((byte)motorVehicleCount);
 				list.Add((byte)(cb_FilterNonVehicle.Checked ? 1 : 0));
 				CarLimit limit = new CarLimit
 				{
-					BigCarLimit = result,
-					BigCarLimitNum = result2,
-					MotorVehicleLimit = result3,
-					MotorVehicleLimitNum = result4,
+					BigCarLimit = bigCarEnergy,
+					BigCarLimitNum = bigCarCount,
+					MotorVehicleLimit = motorVehicleEnergy,
+					MotorVehicleLimitNum = motorVehicleCount,
 					FilterNonVehicle = (cb_FilterNonVehicle.Checked ? 1 : 0)
 				};
 				Task.Factory.StartNew(delegate
@@ -795,16 +795,16 @@ namespace CALNEMEX
 			try
 			{
 				List<byte> list = new List<byte>();
-				int num = cbb_RadarMode.SelectedIndex;
-				if (num < 0)
+				int modeIndex = cbb_RadarMode.SelectedIndex;
+				if (modeIndex < 0)
 				{
 					ShowErrorDialog(LanguageManager.Instance["ParamsErrorInfo15"], words: false);
 					return;
 				}
-				list.Add((byte)num);
+				list.Add((byte)modeIndex);
 				Task.Factory.StartNew(delegate
 				{
-					setRadarModeParams(list, num);
+					setRadarModeParams(list, modeIndex);
 				});
 			}
 			catch (Exception ex)
@@ -813,9 +813,9 @@ namespace CALNEMEX
 			}
 		}
 
-		private void setRadarModeParams(object data, object num)
+		private void setRadarModeParams(object data, object mode)
 		{
-			int num2 = (int)num;
+			int modeIndex = (int)mode;
 			List<byte> list = data as List<byte>;
 			if (list == null || list.Count != 1)
 			{
@@ -824,7 +824,7 @@ namespace CALNEMEX
 			EnableParamPanels(en: false);
 			try
 			{
-				if (SaveTempParamsResult(FunctionCode.SetRadarMode, list) && num2 == indexTemp && SaveParamsResult())
+				if (SaveTempParamsResult(FunctionCode.SetRadarMode, list) && modeIndex == indexTemp && SaveParamsResult())
 				{
 					ShowSuccessTip(LanguageManager.Instance["SaveSuccessed"], 3000);
 				}

@@ -280,17 +280,15 @@ namespace CALNEMEX
         {
             ts_Theme.DropDownItems.Clear();
             var styles = UIStyles.PopularStyles();
-            foreach (var se in styles)
+            foreach (var style in styles)
             {
-                if (se != UIStyle.DarkBlue && se != UIStyle.Black)
+                if (style != UIStyle.DarkBlue && style != UIStyle.Black)
                 {
-                    ts_Theme.DropDownItems.Add(EnumEx.DisplayText(se), null, ThemeOnClick);
+                    ts_Theme.DropDownItems.Add(EnumEx.DisplayText(style), null, ThemeOnClick);
                 }
             }
 
-            var value = ParamsRead.FormStyle.ToEnum<UIStyle>();
-
-            StyleManager.Style = value;
+            StyleManager.Style = ParamsRead.FormStyle.ToEnum<UIStyle>();
         }
 
         /// <summary>
@@ -303,8 +301,7 @@ namespace CALNEMEX
                 // The menu text comes from EnumEx.DisplayText, so ToEnum has to turn that same
                 // text back into the style. The text, not the enum number, is what gets saved to
                 // FormStyle.
-                var value = item.Text.ToEnum<UIStyle>();
-                StyleManager.Style = value;
+                StyleManager.Style = item.Text.ToEnum<UIStyle>();
                 ParamsRead.FormStyle = item.Text;
             }
         }
@@ -329,10 +326,10 @@ namespace CALNEMEX
                 tb_IP.Text = ParamsRead.RadarIP;
                 tb_Port.Text = ParamsRead.RadarPort.ToString();
                 //图形绘制参数
-                tb_H_Min.Text = ParamsRead.XMin.ToString() ?? "";
-                tb_H_Max.Text = ParamsRead.XMax.ToString() ?? "";
-                tb_V_Min.Text = ParamsRead.YMin.ToString() ?? "";
-                tb_V_Max.Text = ParamsRead.YMax.ToString() ?? "";
+                tb_H_Min.Text = ParamsRead.XMin.ToString();
+                tb_H_Max.Text = ParamsRead.XMax.ToString();
+                tb_V_Min.Text = ParamsRead.YMin.ToString();
+                tb_V_Max.Text = ParamsRead.YMax.ToString();
 
                 cb_ID.Checked = ParamsRead.Show_ID;
                 cb_X.Checked = ParamsRead.Show_X;
@@ -478,7 +475,7 @@ namespace CALNEMEX
             // the tool.
             if (process != null && !process.HasExited)
             {
-                process?.Kill();
+                process.Kill();
             }
 
             process = null;

@@ -5,9 +5,10 @@ namespace CALNEMEX.Radar
     /// Codes the forms send as plain numbers keep their numbers: 4 (install read), 28 (params
     /// read), 100 (radar version), 108 (road read), 112 (snapshot read), 116 (limit read),
     /// 120 (algorithm version), 122 (0x7A upgrade request), 130 (0x82 acquisition on/off),
-    /// 159 (frequency mode read), 163 (snapshot distance read), 167 (radar mode read),
-    /// 169 (0xA9 calibration angles), 173 (emission power read). Target lists come unasked as
-    /// 136 (0x88), a static target result as 138 (0x8A); 0xF0 is the acquisition tool's ADC data.
+    /// 163 (snapshot distance read), 167 (radar mode read), 169 (0xA9 calibration angles).
+    /// GetVRange (159) reads the frequency mode and GetEmissionMode (173) the emission power.
+    /// Target lists come unasked as 136 (0x88), a static target result as 138 (0x8A); 0xF0 is the
+    /// acquisition tool's ADC data.
     /// </summary>
     public enum FunctionCode
     {
