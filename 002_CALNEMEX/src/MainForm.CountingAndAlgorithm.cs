@@ -412,12 +412,12 @@ namespace CALNEMEX
 
         private void rtb_SavePath_DoubleClick(object sender, EventArgs e)
         {
-            FolderBrowserDialogEx ofd = new FolderBrowserDialogEx();
-            if (ofd.ShowDialog(this) == DialogResult.OK)
+            FolderBrowserDialogEx folderDialog = new FolderBrowserDialogEx();
+            if (folderDialog.ShowDialog(this) == DialogResult.OK)
             {
-                Console.WriteLine(ofd.DirectoryPath);
-                rtb_SavePath.Text = ofd.DirectoryPath;
-                ParamsRead.SavePath = ofd.DirectoryPath;
+                Console.WriteLine(folderDialog.DirectoryPath);
+                rtb_SavePath.Text = folderDialog.DirectoryPath;
+                ParamsRead.SavePath = folderDialog.DirectoryPath;
             }
         }
 
@@ -497,7 +497,7 @@ namespace CALNEMEX
 
             try
             {
-                List<byte> codes = new List<byte>();
+                List<byte> payload = new List<byte>();
                 int value = -1;
                 // Text that fails to parse is rejected like a value outside the range.
                 if (!int.TryParse(tb.Text, out value) || value < min || value > max)
@@ -507,12 +507,12 @@ namespace CALNEMEX
                 }
                 // The value is sent as two bytes, high byte first. For example, 1000 becomes 0x03,
                 // 0xE8. The range checks keep every value used here within 16 bits.
-                codes.Add((byte)((value >> 8) & 0xFF));
-                codes.Add((byte)((value) & 0xFF));
+                payload.Add((byte)((value >> 8) & 0xFF));
+                payload.Add((byte)((value) & 0xFF));
 
                 // The write runs off the UI thread. The UI is updated through Invoke inside
                 // EnableAlgoControl.
-                Task.Factory.StartNew(() => setAlgoUInt16ParamTask(codes,value,code));
+                Task.Factory.StartNew(() => setAlgoUInt16ParamTask(payload,value,code));
             }
             catch (Exception ex)
             {
@@ -815,7 +815,7 @@ namespace CALNEMEX
 
             try
             {
-                List<byte> codes = new List<byte>();
+                List<byte> payload = new List<byte>();
                 float value = -1;
                 // Values up to 1e-4 outside [min, max] are accepted, to allow for float rounding.
                 // Text that fails to parse is rejected.
@@ -828,9 +828,9 @@ namespace CALNEMEX
 
 
                 // The float is sent as the 4 bytes from BitConverter, in the machine's byte order.
-                codes.AddRange(BitConverter.GetBytes(value));
+                payload.AddRange(BitConverter.GetBytes(value));
 
-                Task.Factory.StartNew(() => setAlgoFloatParamTask(codes, value, code));
+                Task.Factory.StartNew(() => setAlgoFloatParamTask(payload, value, code));
             }
             catch (Exception ex)
             {
@@ -1125,7 +1125,7 @@ namespace CALNEMEX
 
             try
             {
-                List<byte> codes = new List<byte>();
+                List<byte> payload = new List<byte>();
                 float fValue = 0;
                 float.TryParse(tb_TriggleWidth.Text, out fValue);
 
@@ -1139,10 +1139,10 @@ namespace CALNEMEX
                 // example, 1.5 becomes 15, which is 0x00, 0x0F. The range 0.1 to 2 maps to 1 to
                 // 20.
                 int tenths = (int)Math.Round(fValue * 10, 0);
-                codes.Add((byte)((tenths >> 8) & 0xFF));
-                codes.Add((byte)((tenths) & 0xFF));
+                payload.Add((byte)((tenths >> 8) & 0xFF));
+                payload.Add((byte)((tenths) & 0xFF));
 
-                Task.Factory.StartNew(() => setTriggleWidthTask(codes, fValue));
+                Task.Factory.StartNew(() => setTriggleWidthTask(payload, fValue));
             }
             catch (Exception ex)
             {

@@ -22,11 +22,11 @@ namespace CALNEMEX
         {
             // SelectedValue is unboxed straight to Direction, so the overall selector must be
             // bound to Direction values; a null or differently typed value throws here.
-            Direction temp = (Direction)cmb_Direction_All.SelectedValue;
+            Direction direction = (Direction)cmb_Direction_All.SelectedValue;
 
             // Both, Go and Come copy the overall choice into all six channel selectors and lock them; any
             // other choice only unlocks them and leaves their current values unchanged.
-            if (temp == Direction.Both || temp == Direction.Go || temp == Direction.Come)
+            if (direction == Direction.Both || direction == Direction.Go || direction == Direction.Come)
             {
                 cmb_Direction1.Enabled = false;
                 cmb_Direction2.Enabled = false;
@@ -37,12 +37,12 @@ namespace CALNEMEX
 
                 // The per-channel selectors are set with the int value of the direction, so their
                 // value members must hold ints for the match to succeed.
-                cmb_Direction1.SelectedValue = (int)temp;
-                cmb_Direction2.SelectedValue = (int)temp;
-                cmb_Direction3.SelectedValue = (int)temp;
-                cmb_Direction4.SelectedValue = (int)temp;
-                cmb_Direction5.SelectedValue = (int)temp;
-                cmb_Direction6.SelectedValue = (int)temp;
+                cmb_Direction1.SelectedValue = (int)direction;
+                cmb_Direction2.SelectedValue = (int)direction;
+                cmb_Direction3.SelectedValue = (int)direction;
+                cmb_Direction4.SelectedValue = (int)direction;
+                cmb_Direction5.SelectedValue = (int)direction;
+                cmb_Direction6.SelectedValue = (int)direction;
             }
             else
             {

@@ -187,7 +187,7 @@ namespace CALNEMEX
                 List<byte> listMask = IpToByteList(tb_TcpMask.Text.Trim());
                 List<byte> listGate = IpToByteList(tb_TcpGateway.Text.Trim());
 
-                byte[] macInHex = MacAddressToByteList(tb_MacAddress.Text.Trim());
+                byte[] macBytes = MacAddressToBytes(tb_MacAddress.Text.Trim());
 
                 // Each address must pass IsIP and must also convert to exactly four bytes; the MAC
                 // must pass ValidateMacAddress.
@@ -201,8 +201,8 @@ namespace CALNEMEX
                 }
 
                 // An address is rejected when its last dotted part is the exact text "255".
-                var subString = tb_TcpIp.Text.Trim().Split('.');
-                if (subString != null && subString.Length == 4 && string.Compare(subString[3], "255") == 0)
+                var ipParts = tb_TcpIp.Text.Trim().Split('.');
+                if (ipParts != null && ipParts.Length == 4 && string.Compare(ipParts[3], "255") == 0)
                 {
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["IPAddressIsBoradcast"]);
                     return;
@@ -232,7 +232,7 @@ namespace CALNEMEX
                 list.Add((byte)((tcpAdcPort >> 8) & 0xFF));
                 list.Add((byte)(tcpAdcPort & 0xFF));
 
-                list.AddRange(macInHex);
+                list.AddRange(macBytes);
 
                 // The values are kept in the form the device is expected to echo back;
                 // TcpParamsObjectEqual compares them with SetTemp.
@@ -288,7 +288,7 @@ namespace CALNEMEX
         /// Expects six colon-separated hex pairs, for example "00:1A:2B:3C:4D:5E", which gives 0x00
         /// 0x1A 0x2B 0x3C 0x4D 0x5E. Any other form returns null.
         /// </summary>
-        private byte[] MacAddressToByteList(string mac)
+        private byte[] MacAddressToBytes(string mac)
         {
             if (string.IsNullOrEmpty(mac))
                 return null;
@@ -297,15 +297,15 @@ namespace CALNEMEX
             {
                 return null;
             }
-            byte[] macInHex = new byte[6];
+            byte[] macBytes = new byte[6];
             for (int i = 0; i < 6; i++)
             {
-                if (!byte.TryParse(macSplit[i], System.Globalization.NumberStyles.HexNumber, null, out macInHex[i]))
+                if (!byte.TryParse(macSplit[i], System.Globalization.NumberStyles.HexNumber, null, out macBytes[i]))
                 {
                     return null;
                 }
             }
-            return macInHex;
+            return macBytes;
         }
 
         private void setTcpParams(object data, object para)
@@ -406,8 +406,8 @@ namespace CALNEMEX
                     return;
                 }
 
-                var subString = tb_WifiIp.Text.Trim().Split('.');
-                if (subString != null && subString.Length == 4 && string.Compare(subString[3], "255") == 0)
+                var ipParts = tb_WifiIp.Text.Trim().Split('.');
+                if (ipParts != null && ipParts.Length == 4 && string.Compare(ipParts[3], "255") == 0)
                 {
                     ShowErrorDialog(LanguageLib.LanguageManager.Instance["IPAddressIsBoradcast"]);
                     return;
@@ -647,10 +647,10 @@ namespace CALNEMEX
                 int wifi = cb_Output_Wifi.Checked ? 0x01 : 0x00;
                 // Bitmask: bit 0 is TCP, bit 1 is RS485, bit 2 is Wi-Fi. For example, TCP plus
                 // Wi-Fi gives 0b101, which is 5.
-                byte index = (byte)(wifi << 2 | rs485 << 1 | tcp);
-                list.Add(index);
+                byte outputMask = (byte)(wifi << 2 | rs485 << 1 | tcp);
+                list.Add(outputMask);
 
-                Task.Factory.StartNew(() => setOutput(list, index));
+                Task.Factory.StartNew(() => setOutput(list, outputMask));
             }
             catch (Exception ex)
             {
@@ -658,11 +658,11 @@ namespace CALNEMEX
             }
         }
 
-        private void setOutput(object data, object num)
+        private void setOutput(object data, object mask)
         {
-            // num is the byte that was boxed by the caller, so it must be unboxed as byte; a cast
+            // mask is the byte that was boxed by the caller, so it must be unboxed as byte; a cast
             // to another type would throw.
-            byte index = (byte)num;
+            byte outputMask = (byte)mask;
             List<byte> list = data as List<byte>;
 
             if (list == null || list.Count != 1) return;
@@ -681,7 +681,7 @@ namespace CALNEMEX
                 // then SaveParams is confirmed. The conditions short-circuit, so SaveParams is
                 // only sent after the first two succeed. The TCP and Wi-Fi writes above skip this
                 // last step.
-                if (SaveTempParamsResult(FunctionCode.SetOutputInterface, list) && index == indexTemp && SaveParamsResult())
+                if (SaveTempParamsResult(FunctionCode.SetOutputInterface, list) && outputMask == indexTemp && SaveParamsResult())
                 {
                     ShowSuccessTip(LanguageLib.LanguageManager.Instance["SaveSuccessed"]);
                 }

@@ -30,21 +30,21 @@ namespace CALNEMEX
 {
     public partial class MainForm : UIForm
     {
-        private void RadarProtocol_outputInterfaceEvent(bool isRead, int index)
+        private void RadarProtocol_outputInterfaceEvent(bool isRead, int outputMask)
         {
             // A write reply keeps the value just sent and sets isTempSaveSuccess to 1, so code
             // polling that flag can see that the radar accepted the setting. A read reply only
             // refreshes the UI.
             if (!isRead)
             {
-                indexTemp = index;
+                indexTemp = outputMask;
                 isTempSaveSuccess = 1;
             }
-            // Bit 0 of the output mask is TCP, bit 1 is RS485, bit 2 is WiFi; for example index 5
+            // Bit 0 of the output mask is TCP, bit 1 is RS485, bit 2 is WiFi; for example outputMask 5
             // (binary 101) turns on TCP and WiFi and leaves RS485 off.
-            bool tcpOpen = (index & 0x01) == 0x01;
-            bool rs485Open = ((index >> 1) & 0x01) == 0x01;
-            bool wifiOpen = ((index >> 2) & 0x01) == 0x01;
+            bool tcpOpen = (outputMask & 0x01) == 0x01;
+            bool rs485Open = ((outputMask >> 1) & 0x01) == 0x01;
+            bool wifiOpen = ((outputMask >> 2) & 0x01) == 0x01;
             // The protocol events are raised off the UI thread, so every control update goes
             // through Invoke. Invoke blocks until the UI thread runs the delegate.
             this.Invoke(new Action(() =>
