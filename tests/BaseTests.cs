@@ -51,7 +51,7 @@ namespace Tests
                 Assert.True(Directory.Exists(ParamsRead.SavePath));
 
                 string code = Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM");
-                Type baud = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM", code);
+                Type baud = Generator.CompileAndLoadType("CALNEMEX", "DynamicBaudCOM", code);
                 Assert.Equal("CALNEMEX.DynamicBaudCOM", baud.FullName);
                 Assert.Equal(new[] { "Baud_9600", "Baud_115200", "Baud_921600" }, Enum.GetNames(baud));
                 Assert.Equal(new[] { 9600, 115200, 921600 }, Enum.GetValues(baud).Cast<int>());
@@ -66,7 +66,7 @@ namespace Tests
         public void Generator_CodeThatDoesNotCompileThrows()
         {
             string code = Generator.BuildEnumCode(new Dictionary<string, string> { { "9600", "9600" } }, "CALNEMEX", "Bad");
-            var ex = Assert.Throws<Exception>(() => Generator.GenerateAndLoadDictionary("CALNEMEX", "Bad", code));
+            var ex = Assert.Throws<Exception>(() => Generator.CompileAndLoadType("CALNEMEX", "Bad", code));
             Assert.StartsWith("Failed to compile", ex.Message);
         }
 

@@ -42,7 +42,7 @@ namespace Tests
                 if (editConfig != null) File.WriteAllText(ConfigFile, editConfig(File.ReadAllText(ConfigFile)));
                 ConfigXML.Load("ChineseSimplified");
                 ParamsRead.Init();
-                INIFileController._DyBaudCOM = baudEnum ?? (baudEnum = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM",
+                INIFileController.DynamicBaudCOM = baudEnum ?? (baudEnum = Generator.CompileAndLoadType("CALNEMEX", "DynamicBaudCOM",
                     Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM")));
                 LanguageManager.Instance.ChangeLanguage(new CultureInfo(language ?? ParamsRead.Language));
                 StandIn = new RadarStandIn.StandIn(Port, serialDevice, null, TextWriter.Synchronized(log));

@@ -33,7 +33,7 @@ namespace Tests
             {
                 ParamsRead.Init();
                 string code = Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM");
-                INIFileController._DyBaudCOM = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM", code);
+                INIFileController.DynamicBaudCOM = Generator.CompileAndLoadType("CALNEMEX", "DynamicBaudCOM", code);
                 LanguageManager.Instance.ChangeLanguage(new CultureInfo("en-US"));
                 using (MainForm form = new MainForm())
                 {

@@ -316,7 +316,7 @@ namespace CALNEMEX
                 //连接方式
                 rb_COM.Checked = string.Compare(ParamsRead.ConnType, "COM", false) == 0;
                 rb_NET.Checked = string.Compare(ParamsRead.ConnType, "COM", false) != 0;
-                Tools.Tool.SetBaudRateValues(cbb_Baud, INIFileController._DyBaudCOM);
+                Tools.Tool.SetBaudRateValues(cbb_Baud, INIFileController.DynamicBaudCOM);
                 // Called by hand with null arguments so the matching COM or TCP panel is shown and
                 // the port list is filled once at start-up, even if setting Checked raised no
                 // change event.

@@ -28,8 +28,8 @@ namespace CALNEMEX
             ParamsRead.Init();
             // The baud-rate options from the INI file are turned into an enum at run time and
             // loaded into a dictionary before the main form needs them.
-            string className = Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM");
-            INIFileController._DyBaudCOM = Generator.GenerateAndLoadDictionary("CALNEMEX", "DynamicBaudCOM", className);
+            string enumCode = Generator.BuildEnumCode(INIFileController.GetDictBaud("BaudCOM"), "CALNEMEX", "DynamicBaudCOM");
+            INIFileController.DynamicBaudCOM = Generator.CompileAndLoadType("CALNEMEX", "DynamicBaudCOM", enumCode);
             // 执行界面加载语言
             LanguageManager.Instance.ChangeLanguage(new System.Globalization.CultureInfo(ParamsRead.Language));
             Application.Run(new MainForm());

@@ -103,7 +103,7 @@ namespace CALNEMEX
                 rb_NET.Checked = string.Compare(ParamsRead.ConnType,"COM",false) != 0;
 
                 //波特率
-                Tool.SetBaudRateValues(cbb_Baud, INIFileController._DyBaudCOM);
+                Tool.SetBaudRateValues(cbb_Baud, INIFileController.DynamicBaudCOM);
 
                 // The handler is called once by hand so the right panel and its defaults show
                 // before the user changes anything.

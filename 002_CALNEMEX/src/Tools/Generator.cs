@@ -24,13 +24,12 @@ namespace CALNEMEX.Tools
         /// <summary>
         /// 将一段代码生成dll，加载并返回Type类型
         /// </summary>
-        public static Type GenerateAndLoadDictionary(string namespaceName, string name, string code)
+        public static Type CompileAndLoadType(string namespaceName, string name, string code)
         {
             // Returns null when either name is empty or the code declares no type with that full
             // name. Throws when the code does not compile.
             var generatedAssembly = CompileEnumCode(code);
-            var type = GetGeneratedType(generatedAssembly, namespaceName, name);
-            return type;
+            return GetGeneratedType(generatedAssembly, namespaceName, name);
         }
 
         /// <summary>
@@ -70,7 +69,6 @@ namespace " + namespaceName + @"
             // The random name keeps each compiled assembly's identity distinct. The output is
             // emitted to memory, not to disk.
             var assemblyName = Path.GetRandomFileName();
-            var file = assemblyName + ".dll";
             // mscorlib supplies the enum base types, and the second reference supplies
             // DescriptionAttribute.
             var references = new MetadataReference[]
@@ -78,12 +76,12 @@ namespace " + namespaceName + @"
                 MetadataReference.CreateFromFile(typeof (object).Assembly.Location),
                 MetadataReference.CreateFromFile(typeof (DescriptionAttribute).Assembly.Location)
             };
-            CSharpCompilationOptions commandLineArguments = new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary);
+            CSharpCompilationOptions options = new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary);
             var compilation = CSharpCompilation.Create(
                 assemblyName,
                 syntaxTrees: new[] { syntaxTree },
                 references: references,
-                options: commandLineArguments);
+                options: options);
 
             using (var ms = new MemoryStream())
             {
@@ -103,8 +101,7 @@ namespace " + namespaceName + @"
                     // Every call loads a new assembly into the current AppDomain, where it stays
                     // until the process ends. Types compiled from identical code in two calls are
                     // still distinct types.
-                    var assembly = Assembly.Load(ms.ToArray());
-                    return assembly;
+                    return Assembly.Load(ms.ToArray());
                 }
             }
         }
@@ -118,8 +115,7 @@ namespace " + namespaceName + @"
                 return null;
             }
             var typeName = namespaceName + "." + name;
-            var type = generatedAssembly.GetType(typeName);
-            return type;
+            return generatedAssembly.GetType(typeName);
         }
     }
 

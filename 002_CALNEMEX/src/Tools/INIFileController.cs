@@ -14,7 +14,7 @@ namespace CALNEMEX.Tools
         private static string fileName ;
         private static IniData iniData;
         private static FileIniDataParser parser ;
-        public static Type _DyBaudCOM = null;
+        public static Type DynamicBaudCOM = null;
         static INIFileController()
         {
 
