@@ -594,12 +594,12 @@ namespace CALNEMEX
                         btn_VMinEnergy_Read.Enabled = v;
                         btn_VMinEnergy_Write.Enabled = v;
                         break;
-                    case FunctionCode.SetComeRDetectSRNLimit:
+                    case FunctionCode.SetComeRDetectSNRLimit:
                         tb_ComeRangSNRLimit.Enabled = v;
                         btn_ComeRangSNRLimit_Read.Enabled = v;
                         btn_ComeRangSNRLimit_Write.Enabled = v;
                         break;
-                    case FunctionCode.SetGoRDetectSRNLimit:
+                    case FunctionCode.SetGoRDetectSNRLimit:
                         tb_GoRangSNRLimit.Enabled = v;
                         btn_GoRangSNRLimit_Read.Enabled = v;
                         btn_GoRangSNRLimit_Write.Enabled = v;
@@ -722,7 +722,7 @@ namespace CALNEMEX
             }
             tb_ComeRangSNRLimit.Text = string.Empty;
 
-            radar.SendCMD((byte)FunctionCode.GetComeRDetectSRNLimit);
+            radar.SendCMD((byte)FunctionCode.GetComeRDetectSNRLimit);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_ComeRangSNRLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlgoIntParam(FunctionCode.SetComeRDetectSRNLimit, tb_ComeRangSNRLimit, 500, 2000, LanguageManager.Instance["ComeRangSNRLimit"]);
+            setAlgoIntParam(FunctionCode.SetComeRDetectSNRLimit, tb_ComeRangSNRLimit, 500, 2000, LanguageManager.Instance["ComeRangSNRLimit"]);
         }
 
 
@@ -750,7 +750,7 @@ namespace CALNEMEX
             }
             tb_GoRangSNRLimit.Text = string.Empty;
 
-            radar.SendCMD((byte)FunctionCode.GetGoRDetectSRNLimit);
+            radar.SendCMD((byte)FunctionCode.GetGoRDetectSNRLimit);
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace CALNEMEX
         /// <param name="e"></param>
         private void btn_GoRangSNRLimit_Write_Click(object sender, EventArgs e)
         {
-            setAlgoIntParam(FunctionCode.SetGoRDetectSRNLimit, tb_GoRangSNRLimit, 500, 2000, LanguageManager.Instance["GoRangSNRLimit"]);
+            setAlgoIntParam(FunctionCode.SetGoRDetectSNRLimit, tb_GoRangSNRLimit, 500, 2000, LanguageManager.Instance["GoRangSNRLimit"]);
         }
 
         #region  (27)聚类点云合井的速度条件――来车速度Vx的绝对值上限

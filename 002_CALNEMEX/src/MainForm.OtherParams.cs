@@ -115,7 +115,7 @@ namespace CALNEMEX
                 status_Mode.Visible = false;
                 toolStripStatusLabel2.Visible = false;
 
-                radar.SendCMD((int)FunctionCode.GetRadarState);
+                radar.SendCMD((int)FunctionCode.GetAllParams);
 
                 // A 50 ms gap separates each request from the next one, instead of sending all
                 // four at once.
@@ -125,11 +125,11 @@ namespace CALNEMEX
 
                 Thread.Sleep(50);
 
-                radar.SendCMD((int)FunctionCode.GetEmissionMode);
+                radar.SendCMD((int)FunctionCode.GetEmissionPower);
 
                 Thread.Sleep(50);
 
-                radar.SendCMD((int)FunctionCode.GetVRange);
+                radar.SendCMD((int)FunctionCode.GetFreqOrNormalMode);
 
             }
             catch (Exception ex)

@@ -859,7 +859,7 @@ namespace CALNEMEX
                 return;
             }
 
-            radar.SendCMD((int)FunctionCode.GetVRange);
+            radar.SendCMD((int)FunctionCode.GetFreqOrNormalMode);
         }
         private void btn_NormalMode_Click(object sender, EventArgs e)
         {

@@ -117,7 +117,7 @@ namespace CALNEMEX
 		{
 			if (isConnectRadar())
 			{
-				radar.SendCMD((int)FunctionCode.GetEmissionMode);
+				radar.SendCMD((int)FunctionCode.GetEmissionPower);
 			}
 		}
 

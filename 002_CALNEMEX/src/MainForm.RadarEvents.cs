@@ -224,9 +224,9 @@ namespace CALNEMEX
 
             RadarProtocol.vDetectMinEnergyEvent += new DelegateClass.VDetectMinEnergyDelegate(RadarProtocol_vDetectMinEnergyEvent);
 
-            RadarProtocol.comeRDetectSRNLimitEvent += new DelegateClass.ComeRDetectSRNLimitDelegate(RadarProtocol_comeRDetectSRNLimitEvent);
+            RadarProtocol.comeRDetectSNRLimitEvent += new DelegateClass.ComeRDetectSNRLimitDelegate(RadarProtocol_comeRDetectSNRLimitEvent);
 
-            RadarProtocol.goRDetectSRNLimitEvent += new DelegateClass.GoRDetectSRNLimitDelegate(RadarProtocol_goRDetectSRNLimitEvent);
+            RadarProtocol.goRDetectSNRLimitEvent += new DelegateClass.GoRDetectSNRLimitDelegate(RadarProtocol_goRDetectSNRLimitEvent);
 
             RadarProtocol.clusterVxLimitEvent += new DelegateClass.ClusterVxLimitDelegate(RadarProtocol_clusterVxLimitEvent);
 
@@ -287,9 +287,9 @@ namespace CALNEMEX
 
             RadarProtocol.vDetectMinEnergyEvent -= new DelegateClass.VDetectMinEnergyDelegate(RadarProtocol_vDetectMinEnergyEvent);
 
-            RadarProtocol.comeRDetectSRNLimitEvent -= new DelegateClass.ComeRDetectSRNLimitDelegate(RadarProtocol_comeRDetectSRNLimitEvent);
+            RadarProtocol.comeRDetectSNRLimitEvent -= new DelegateClass.ComeRDetectSNRLimitDelegate(RadarProtocol_comeRDetectSNRLimitEvent);
 
-            RadarProtocol.goRDetectSRNLimitEvent -= new DelegateClass.GoRDetectSRNLimitDelegate(RadarProtocol_goRDetectSRNLimitEvent);
+            RadarProtocol.goRDetectSNRLimitEvent -= new DelegateClass.GoRDetectSNRLimitDelegate(RadarProtocol_goRDetectSNRLimitEvent);
 
             RadarProtocol.clusterVxLimitEvent -= new DelegateClass.ClusterVxLimitDelegate(RadarProtocol_clusterVxLimitEvent);
 
@@ -492,7 +492,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="isRead"></param>
         /// <param name="value"></param>
-        private void RadarProtocol_goRDetectSRNLimitEvent(bool isRead, int value)
+        private void RadarProtocol_goRDetectSNRLimitEvent(bool isRead, int value)
         {
             // Integer replies go to indexTemp instead of floatTemp. A waiter must read the temp
             // that matches the parameter it wrote.
@@ -514,7 +514,7 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="isRead"></param>
         /// <param name="value"></param>
-        private void RadarProtocol_comeRDetectSRNLimitEvent(bool isRead, int value)
+        private void RadarProtocol_comeRDetectSNRLimitEvent(bool isRead, int value)
         {
             if (!isRead)
             {

@@ -42,7 +42,7 @@ namespace CALNEMEX
             {
                 // The handlers are attached to a static event here, so they stay registered until
                 // the form is closed.
-                RadarProtocol.radarCalibrationEvent += new CALNEMEX.Radar.DelegateClass.RadarCalirationDelegate(RadarProtocol_radarCalibrationEvent);
+                RadarProtocol.radarCalibrationEvent += new CALNEMEX.Radar.DelegateClass.RadarCalibrationDelegate(RadarProtocol_radarCalibrationEvent);
                 timer.Elapsed += new ElapsedEventHandler(Timer_Elapsed);
                 timer.Start();
             }
@@ -60,7 +60,7 @@ namespace CALNEMEX
                 // A new delegate for the same target method removes the earlier subscription,
                 // because delegates compare by target and method.
                 timer.Elapsed -= new ElapsedEventHandler(Timer_Elapsed);
-                RadarProtocol.radarCalibrationEvent -= new CALNEMEX.Radar.DelegateClass.RadarCalirationDelegate(RadarProtocol_radarCalibrationEvent);
+                RadarProtocol.radarCalibrationEvent -= new CALNEMEX.Radar.DelegateClass.RadarCalibrationDelegate(RadarProtocol_radarCalibrationEvent);
             }
             catch (Exception ex)
             {

@@ -1,7 +1,7 @@
 using System;
 using CALNEMEX.Model;
 
-// RadarController.cs and MainForm.RadarEvents.cs name these through the global namespace DelegateClass.
+// The radar connection's received-bytes arguments and one delegate per RadarProtocol event.
 namespace DelegateClass
 {
     /// <summary>
@@ -39,8 +39,8 @@ namespace DelegateClass
     public delegate void VDetectInitSNRDelegate(bool isRead, int value);
     public delegate void VDetectSNRByRStepDelegate(bool isRead, int value);
     public delegate void VDetectMinEnergyDelegate(bool isRead, int value);
-    public delegate void ComeRDetectSRNLimitDelegate(bool isRead, int value);
-    public delegate void GoRDetectSRNLimitDelegate(bool isRead, int value);
+    public delegate void ComeRDetectSNRLimitDelegate(bool isRead, int value);
+    public delegate void GoRDetectSNRLimitDelegate(bool isRead, int value);
     public delegate void ClusterVxLimitDelegate(bool isRead, float value);
     public delegate void ClusterRyLimitDelegate(bool isRead, float value);
     public delegate void ObjectVxLimitDelegate(bool isRead, float value);
@@ -58,8 +58,8 @@ namespace DelegateClass
     public delegate void AcquistionEnableDelegate(bool isOpen);
 }
 
-// RadarCalibrationForm.cs names this one as CALNEMEX.Radar.DelegateClass.
+// The calibration angles' delegate, as RadarProtocol and RadarCalibrationForm name it.
 namespace CALNEMEX.Radar.DelegateClass
 {
-    public delegate void RadarCalirationDelegate(float rollAngle, float pitchAngle);
+    public delegate void RadarCalibrationDelegate(float rollAngle, float pitchAngle);
 }

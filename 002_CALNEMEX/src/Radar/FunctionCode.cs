@@ -2,11 +2,10 @@ namespace CALNEMEX.Radar
 {
     /// <summary>
     /// 命令码. A parameter group takes four codes: Set = N, its reply N+1, Get = N+2, its reply N+3.
-    /// Codes the forms send as plain numbers keep their numbers: 4 (install read), 28 (params
-    /// read), 100 (radar version), 108 (road read), 112 (snapshot read), 116 (limit read),
+    /// Codes with no member here are sent as plain numbers: 4 (install read), 28 (params read),
+    /// 100 (radar version), 108 (road read), 112 (snapshot read), 116 (limit read),
     /// 120 (algorithm version), 122 (0x7A upgrade request), 130 (0x82 acquisition on/off),
     /// 163 (snapshot distance read), 167 (radar mode read), 169 (0xA9 calibration angles).
-    /// GetVRange (159) reads the frequency mode and GetEmissionMode (173) the emission power.
     /// Target lists come unasked as 136 (0x88), a static target result as 138 (0x8A); 0xF0 is the
     /// acquisition tool's ADC data.
     /// </summary>
@@ -32,10 +31,10 @@ namespace CALNEMEX.Radar
         GetVDetectSNRByRStep = 46,
         SetVDetectMinEnergy = 48,
         GetVDetectMinEnergy = 50,
-        SetComeRDetectSRNLimit = 52,
-        GetComeRDetectSRNLimit = 54,
-        SetGoRDetectSRNLimit = 56,
-        GetGoRDetectSRNLimit = 58,
+        SetComeRDetectSNRLimit = 52,
+        GetComeRDetectSNRLimit = 54,
+        SetGoRDetectSNRLimit = 56,
+        GetGoRDetectSNRLimit = 58,
         SetClusterVxLimit = 60,
         GetClusterVxLimit = 62,
         SetClusterRyLimit = 64,
@@ -60,12 +59,12 @@ namespace CALNEMEX.Radar
         SetRoadParams = 106,
         SetSnapshot = 110,
         SetCarLimit = 114,
-        GetRadarState = 124,
+        GetAllParams = 124,
         SetFreqOrNormalMode = 157,
-        GetVRange = 159,
+        GetFreqOrNormalMode = 159,
         SetSnapshotDistance = 161,
         SetRadarMode = 165,
         SetEmissionPower = 171,
-        GetEmissionMode = 173,
+        GetEmissionPower = 173,
     }
 }

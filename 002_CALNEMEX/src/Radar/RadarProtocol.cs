@@ -35,8 +35,8 @@ namespace CALNEMEX.Radar
         public static event VDetectInitSNRDelegate vDetectInitSNREvent;
         public static event VDetectSNRByRStepDelegate vDetectSNRByRStepEvent;
         public static event VDetectMinEnergyDelegate vDetectMinEnergyEvent;
-        public static event ComeRDetectSRNLimitDelegate comeRDetectSRNLimitEvent;
-        public static event GoRDetectSRNLimitDelegate goRDetectSRNLimitEvent;
+        public static event ComeRDetectSNRLimitDelegate comeRDetectSNRLimitEvent;
+        public static event GoRDetectSNRLimitDelegate goRDetectSNRLimitEvent;
         public static event ClusterVxLimitDelegate clusterVxLimitEvent;
         public static event ClusterRyLimitDelegate clusterRyLimitEvent;
         public static event ObjectVxLimitDelegate objectVxLimitEvent;
@@ -52,7 +52,7 @@ namespace CALNEMEX.Radar
         public static event SaveAllParamsDelegate saveAllParamsEvent;
         public static event EnterSaveModeDelegate enterSaveModeEvent;
         public static event AcquistionEnableDelegate acquEnableEvent;
-        public static event DelegateClass.RadarCalirationDelegate radarCalibrationEvent;
+        public static event DelegateClass.RadarCalibrationDelegate radarCalibrationEvent;
 
         /// <summary>
         /// 打包: PackageFrame(0x7A) is DB 7A 00 06 80 DC, PackageFrame(130, {1}) is DB 82 00 07 01 8A DC.
@@ -144,10 +144,10 @@ namespace CALNEMEX.Radar
          *   Wifi 14 B         IP[4], Mask[4], Gateway[4], Port u16;  WifiName 16 B  name[8], password[8] ASCII
          *   1 B               radar mode, frequency/normal mode, emission power, output mask, cancellation, freq id
          *   2 B / 4 B         algorithm SNR and energy u16, algorithm limits float, TriggleWidth u16/10
-         * Layouts the code leaves open, settled here:
+         * Replies outside the parameter groups:
          *   Radar version (reply 101)    major, minor, patch ("x.y.z"), Hardware_Id u8, CompileTime 8 ASCII (yyyyMMdd), the rest Beam_Data
          *   Algorithm version (121)      major, minor, patch ("x.y.z")
-         *   All parameters (125, the GetRadarState reply), 129 B, ParamsClass order: FreqId 1, Params 5,
+         *   All parameters (125, the GetAllParams reply), 129 B, ParamsClass order: FreqId 1, Params 5,
          *     Install 6, Road 9, Limit 7, Tcp 22, Wifi 14, WifiName 16, OutputType 1, TriggleDistance u16/10,
          *     RadarMode 1, VInitSNR, VSNRByRangStep, VMinEnergy, RComeSNRLimit, RGoSNRLimit u16 each,
          *     Cluster Vx/Ry, Object Vx/Ry, Combine Rx/Ry, Collision Rx/Ry float each, TriggleWidth u16/10, Cancelation 1
@@ -175,8 +175,8 @@ namespace CALNEMEX.Radar
             { FunctionCode.SetVDetectInitSNR, (r, d) => vDetectInitSNREvent?.Invoke(r, U16(d, 0)) },
             { FunctionCode.SetVDetectSNRByRStep, (r, d) => vDetectSNRByRStepEvent?.Invoke(r, U16(d, 0)) },
             { FunctionCode.SetVDetectMinEnergy, (r, d) => vDetectMinEnergyEvent?.Invoke(r, U16(d, 0)) },
-            { FunctionCode.SetComeRDetectSRNLimit, (r, d) => comeRDetectSRNLimitEvent?.Invoke(r, U16(d, 0)) },
-            { FunctionCode.SetGoRDetectSRNLimit, (r, d) => goRDetectSRNLimitEvent?.Invoke(r, U16(d, 0)) },
+            { FunctionCode.SetComeRDetectSNRLimit, (r, d) => comeRDetectSNRLimitEvent?.Invoke(r, U16(d, 0)) },
+            { FunctionCode.SetGoRDetectSNRLimit, (r, d) => goRDetectSNRLimitEvent?.Invoke(r, U16(d, 0)) },
             { FunctionCode.SetClusterVxLimit, (r, d) => clusterVxLimitEvent?.Invoke(r, F32(d, 0)) },
             { FunctionCode.SetClusterRyLimit, (r, d) => clusterRyLimitEvent?.Invoke(r, F32(d, 0)) },
             { FunctionCode.SetObjectVxLimit, (r, d) => objectVxLimitEvent?.Invoke(r, F32(d, 0)) },
@@ -209,7 +209,7 @@ namespace CALNEMEX.Radar
                     case 120 + 1:
                         algoVersionEvent?.Invoke($"{d[0]}.{d[1]}.{d[2]}");
                         break;
-                    case (int)FunctionCode.GetRadarState + 1:
+                    case (int)FunctionCode.GetAllParams + 1:
                         allParamsEvent?.Invoke(AllParams(d));
                         break;
                     case 0x88:
