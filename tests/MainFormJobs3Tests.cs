@@ -124,9 +124,9 @@ namespace Tests
                 PictureBox player = F<PictureBox>(cam, "pb_Player");
                 RunningMainForm.WaitFor(() => w.Ui(() => player.Image != null), "Dahua frames");
 
-                w.Ui(() => cam.pic_Video_DoubleClick(null, EventArgs.Empty));
+                w.Ui(() => cam.pb_Player_DoubleClick(null, EventArgs.Empty));
                 CameraForm big = w.Ui(() => Application.OpenForms.OfType<CameraForm>().Single());
-                Assert.Equal("Dahuatech", big.cb_Check);
+                Assert.Equal("Dahuatech", big.sourceKey);
                 RunningMainForm.WaitFor(() => w.Ui(() => F<PictureBox>(big, "PIC_Video").Image != null), "frames in the enlarged window");
                 w.Ui(() => big.Close());
             }

@@ -47,14 +47,14 @@ namespace Tests
         public void Hikvision_LogsInAndStartsThePreviewIntoTheGivenWindow()
         {
             using (var picture = new PictureBox())
-            using (var form = new VideoSetForm { cb_Check = "Hikvision", controlHandle = picture.Handle })
+            using (var form = new VideoSetForm { sourceKey = "Hikvision", controlHandle = picture.Handle })
             {
                 var run = Run(form, "192.168.1.64", "8000", "admin");
                 Assert.Equal(DialogResult.OK, run.result);
                 Assert.Empty(run.dialogs);
                 Assert.True(form.str_UserID >= 0);
                 Assert.True(form.str_RealHandle >= 0);
-                var input = form.str_HiImput;
+                var input = form.str_HiInput;
                 Assert.Equal("192.168.1.64", input.UserIP);
                 Assert.Equal(8000, input.UserPort);
                 new CameraPreview().Stop(form.str_UserID, form.str_RealHandle);

@@ -17,7 +17,7 @@ namespace CALNEMEX.Camera
         /// value is passed to OpenUsbVideo as a USB device moniker string. It must be set before
         /// the form loads.
         /// </summary>
-        public string cb_Check;
+        public string sourceKey;
         public CameraPreview.DataInput mainInput;
         CameraPreview cp = new CameraPreview(); 
         /// <summary>
@@ -42,7 +42,7 @@ namespace CALNEMEX.Camera
         private void CameraForm_Load(object sender, EventArgs e)
         {
             LoadLanguage();
-            CarriagEvent();
+            OpenVideoSource();
         }
 
         private void LoadLanguage()
@@ -50,19 +50,18 @@ namespace CALNEMEX.Camera
             this.Text = LanguageManager.Instance["CameraPreview"];
         }
 
-        private void CarriagEvent()
+        private void OpenVideoSource()
         {
             // The network SDKs draw straight into PIC_Video's window handle, so that control must
             // be on top. The USB branch raises videoSourcePlayer1 instead.
             PIC_Video.BringToFront();
             PIC_Video.Dock = DockStyle.Fill;
-            switch (cb_Check)
+            switch (sourceKey)
             {
                 case "Hikvision":
-                    CameraPreview.DataInput p = mainInput;
                     // If cp already holds a login, Preview returns true at once and does not
                     // connect again.
-                    if (!cp.Preview(p, PIC_Video.Handle))
+                    if (!cp.Preview(mainInput, PIC_Video.Handle))
                     {
                         ShowErrorDialog(LanguageManager.Instance["Error"], LanguageManager.Instance["CameraParamsError"], UIStyle.Red, false);
                         return;
@@ -74,10 +73,9 @@ namespace CALNEMEX.Camera
                     break;
 
                 case "Dahuatech":
-                    Camera_DAHUA.DataInput d = mainDaInput;
                     // Zero means either the login or the start of playback failed. The close path
                     // skips logout for zero.
-                    str_logon = Camera_DAHUA.Login(d, PIC_Video.Handle);
+                    str_logon = Camera_DAHUA.Login(mainDaInput, PIC_Video.Handle);
                     if (str_logon == IntPtr.Zero)
                     {
                         ShowErrorDialog(LanguageManager.Instance["Error"], LanguageManager.Instance["CameraParamsError"], UIStyle.Red, false);
@@ -89,8 +87,8 @@ namespace CALNEMEX.Camera
 
                     videoSourcePlayer1.BringToFront();
                     videoSourcePlayer1.Dock = DockStyle.Fill;
-                    // cb_Check is used here as the moniker string.
-                    usb_Camera.OpenUsbVideo(cb_Check, videoSourcePlayer1);
+                    // sourceKey is used here as the moniker string.
+                    usb_Camera.OpenUsbVideo(sourceKey, videoSourcePlayer1);
                     break;
             }
 
@@ -105,11 +103,11 @@ namespace CALNEMEX.Camera
         bool isMouseDown = false;
         Point mouseOff;
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        extern private static int SendMessage(IntPtr hwnd, int wMsg, int wParam, int IParam);
+        extern private static int SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
         public enum MouseDirection
         {
-            Herizontal,
+            Horizontal,
             Vertical,
             Declining,
             None
@@ -165,7 +163,7 @@ namespace CALNEMEX.Camera
                 if (e.Location.X >= Width - 5)
                 {
                     this.Cursor = Cursors.SizeWE;
-                    direction = MouseDirection.Herizontal;
+                    direction = MouseDirection.Horizontal;
                 }
                 else if (e.Location.Y >= Height - 5)
                 {
@@ -194,8 +192,8 @@ namespace CALNEMEX.Camera
         private void ResizeWindow()
         {
             // Resizing happens only while a press that began on an edge is still held.
-            if (isMouseDown == false) return;
-            if (direction == MouseDirection.Herizontal)
+            if (!isMouseDown) return;
+            if (direction == MouseDirection.Horizontal)
             {
                 this.Cursor = Cursors.SizeWE;
                 // The cursor is in screen coordinates, so Left is subtracted. For example, Left
@@ -233,9 +231,9 @@ namespace CALNEMEX.Camera
         {
             try
             {
-                // This must take the same branch as CarriagEvent so that the source opened on load
+                // This must take the same branch as OpenVideoSource so that the source opened on load
                 // is the one released.
-                switch (cb_Check)
+                switch (sourceKey)
                 {
                     case "Hikvision":
                         cp.Stop(str_userID, str_lRealHandle);

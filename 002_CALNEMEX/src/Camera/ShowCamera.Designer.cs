@@ -43,8 +43,8 @@ namespace CALNEMEX.Camera
             this.pb_Player.Size = new System.Drawing.Size(338, 264);
             this.pb_Player.TabIndex = 1;
             this.pb_Player.TabStop = false;
-            this.pb_Player.DoubleClick += new System.EventHandler(this.pic_Video_DoubleClick);
-            this.pb_Player.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pic_Video_MouseUp);
+            this.pb_Player.DoubleClick += new System.EventHandler(this.pb_Player_DoubleClick);
+            this.pb_Player.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pb_Player_MouseUp);
             // 
             // pic_videoSource
             // 

@@ -23,13 +23,13 @@ namespace CALNEMEX.Camera
         /// panel shows its right-click menu. The Hikvision session fields are static too.
         /// </summary>
         private static CameraForm str_CameraForm = null;
-        private CameraPreview.DataInput str_HiImput;         //海康输入
-        private Camera_DAHUA.DataInput str_DaImput;           //大华输入
+        private CameraPreview.DataInput str_HiInput;         //海康输入
+        private Camera_DAHUA.DataInput str_DaInput;           //大华输入
 
         /// <summary>
         /// -1 means no Hikvision login. The close paths check it before calling Stop.
         /// </summary>
-        private static int str_UserID = (int)-1;
+        private static int str_UserID = -1;
         /// <summary>
         /// IntPtr.Zero means no Dahua login. The close paths check it before calling Logout.
         /// </summary>
@@ -77,7 +77,7 @@ namespace CALNEMEX.Camera
         /// <summary>
         /// 视频界面点击鼠标右键
         /// </summary>
-        public void pic_Video_MouseUp(object sender, MouseEventArgs e)
+        public void pb_Player_MouseUp(object sender, MouseEventArgs e)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace CALNEMEX.Camera
             catch (Exception ex)
             {
 
-                Log.Error("pic_Video_MouseUp Ex \r\n" + ex.ToString());
+                Log.Error("pb_Player_MouseUp Ex \r\n" + ex.ToString());
             }
         }
 
@@ -188,14 +188,14 @@ namespace CALNEMEX.Camera
                         pb_Player.Dock = DockStyle.Fill;
 
                         var m = new VideoSetForm();
-                        m.cb_Check = cameraStr;
+                        m.sourceKey = cameraStr;
                         m.controlHandle = this.pb_Player.Handle;
                         // The session and source are recorded only when the dialog returns OK.
                         if (m.ShowDialog() == DialogResult.OK)
                         {
                             str_UserID = m.str_UserID;
                             str_RealHandle = m.str_RealHandle;
-                            str_HiImput = m.str_HiImput;
+                            str_HiInput = m.str_HiInput;
                             str_camera_usb = cameraStr;
                         }
                         // Mono's Form finalizer lays out a closed dialog still owning its message box, on the finalizer thread (crash)
@@ -207,11 +207,11 @@ namespace CALNEMEX.Camera
                         pb_Player.Dock = DockStyle.Fill;
                         VideoSetForm videoSetForm = new VideoSetForm();
                         videoSetForm.controlHandle = this.pb_Player.Handle;
-                        videoSetForm.cb_Check = cameraStr;
+                        videoSetForm.sourceKey = cameraStr;
                         if (videoSetForm.ShowDialog() == DialogResult.OK)
                         {
                             str_Login = videoSetForm.str_Login;
-                            str_DaImput = videoSetForm.str_DaImput;
+                            str_DaInput = videoSetForm.str_DaInput;
                             str_camera_usb = cameraStr;
                         }
                         videoSetForm.Dispose();
@@ -258,7 +258,7 @@ namespace CALNEMEX.Camera
         /// <summary>
         /// 视频界面双击打开对应摄像头视频
         /// </summary>
-        public void pic_Video_DoubleClick(object sender, EventArgs e)
+        public void pb_Player_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -275,14 +275,14 @@ namespace CALNEMEX.Camera
                 if (str_CameraForm == null || str_CameraForm.IsDisposed)
                 {
                     str_CameraForm = new CameraForm();
-                    str_CameraForm.cb_Check = str_camera_usb;
+                    str_CameraForm.sourceKey = str_camera_usb;
                     switch (str_camera_usb)
                     {
                         case "Hikvision":
-                            str_CameraForm.mainInput = str_HiImput;
+                            str_CameraForm.mainInput = str_HiInput;
                             break;
                         case "Dahuatech":
-                            str_CameraForm.mainDaInput = str_DaImput;
+                            str_CameraForm.mainDaInput = str_DaInput;
                             break;
                     }
 
@@ -310,7 +310,7 @@ namespace CALNEMEX.Camera
             try
             {
                 // This handler serves only USB sources. The network picture is handled by
-                // pic_Video_DoubleClick on pb_Player.
+                // pb_Player_DoubleClick on pb_Player.
                 if (pic_videoSource.VideoSource == null || string.Compare("Hikvision", str_camera_usb, true) == 0 || string.Compare("Dahuatech", str_camera_usb, true) == 0)
                 {
                     return;
@@ -320,7 +320,7 @@ namespace CALNEMEX.Camera
                 {
                     str_CameraForm = new CameraForm();
                     str_CameraForm.FormClosing += CameraForm_FormClosing;
-                    str_CameraForm.cb_Check = str_camera_usb;
+                    str_CameraForm.sourceKey = str_camera_usb;
                     // The panel releases the USB stream before the window opens. The window gets
                     // the same Camera_USB instance and shows the stream from it.
                     usbCamera.CloseUsbVideo(pic_videoSource, false);

@@ -12,13 +12,13 @@ namespace Device_Tools
     /// </summary>
     public partial class VideoSetForm : UIForm
     {
-        public string cb_Check;                         // "Hikvision" 或 "Dahuatech"
+        public string sourceKey;                         // "Hikvision" 或 "Dahuatech"
         public IntPtr controlHandle;                    // 预览画面显示的窗口句柄
         public int str_UserID = -1;                     // 海康登录句柄
         public int str_RealHandle = -1;                 // 海康预览句柄
-        public CameraPreview.DataInput str_HiImput;     // 海康输入
+        public CameraPreview.DataInput str_HiInput;     // 海康输入
         public IntPtr str_Login = IntPtr.Zero;          // 大华登录句柄
-        public Camera_DAHUA.DataInput str_DaImput;      // 大华输入
+        public Camera_DAHUA.DataInput str_DaInput;      // 大华输入
 
         public VideoSetForm()
         {
@@ -38,7 +38,7 @@ namespace Device_Tools
 
         private bool Login(ushort port)
         {
-            if (string.Compare("Hikvision", cb_Check, true) == 0)
+            if (string.Compare("Hikvision", sourceKey, true) == 0)
             {
                 var hi = new CameraPreview.DataInput { UserIP = tb_IP.Text, UserPort = port, UserName = tb_UserName.Text, UserPassword = tb_Password.Text };
                 // 每次都用新的 CameraPreview：已有登录时 Preview 直接返回 true，不会重新登录
@@ -47,7 +47,7 @@ namespace Device_Tools
                     return false;
                 str_UserID = cp.m_lUserID;
                 str_RealHandle = cp.m_lRealHandle;
-                str_HiImput = hi;
+                str_HiInput = hi;
                 return true;
             }
 
@@ -55,7 +55,7 @@ namespace Device_Tools
             str_Login = Camera_DAHUA.Login(da, controlHandle);
             if (str_Login == IntPtr.Zero)
                 return false;
-            str_DaImput = da;
+            str_DaInput = da;
             return true;
         }
     }
