@@ -75,30 +75,30 @@ namespace CALNEMEX.Nplot
                 str_Plot.Clear();
                 str_Plot.ShowCoordinates = false;
                 str_Plot.ForeColor = System.Drawing.Color.Gray;
-                LinePlot red1 = new LinePlot();
-                red1.Color = System.Drawing.Color.FromArgb(153,153,153);
-                red1.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
-                red1.OrdinateData = new double[] { ParamsRead.YMax, ParamsRead.YMax };
-                str_Plot.Add(red1);
+                LinePlot topEdge = new LinePlot();
+                topEdge.Color = System.Drawing.Color.FromArgb(153,153,153);
+                topEdge.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
+                topEdge.OrdinateData = new double[] { ParamsRead.YMax, ParamsRead.YMax };
+                str_Plot.Add(topEdge);
 
-                LinePlot red2 = new LinePlot();
-                red2.Color = System.Drawing.Color.FromArgb(153, 153, 153);
-                red2.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
-                red2.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMin };
-                str_Plot.Add(red2);
+                LinePlot bottomEdge = new LinePlot();
+                bottomEdge.Color = System.Drawing.Color.FromArgb(153, 153, 153);
+                bottomEdge.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
+                bottomEdge.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMin };
+                str_Plot.Add(bottomEdge);
                 // Fills the band between the YMax and YMin lines white, which gives the road area
                 // its background. It has to be added before the lanes and targets so they draw on
                 // top of it.
-                FilledRegion red3 = new FilledRegion(red1, red2);
-                red3.Brush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
-                str_Plot.Add(red3);
+                FilledRegion roadFill = new FilledRegion(topEdge, bottomEdge);
+                roadFill.Brush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+                str_Plot.Add(roadFill);
                 //掩盖角度线
-                LinePlot red4 = new LinePlot();
-                red4.Pen.Width = 1f;
-                red4.Color = System.Drawing.Color.FromArgb(153, 153, 153);
-                red4.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
-                red4.OrdinateData = new double[] { ParamsRead.YMax, ParamsRead.YMax };
-                str_Plot.Add(red4);
+                LinePlot topLine = new LinePlot();
+                topLine.Pen.Width = 1f;
+                topLine.Color = System.Drawing.Color.FromArgb(153, 153, 153);
+                topLine.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
+                topLine.OrdinateData = new double[] { ParamsRead.YMax, ParamsRead.YMax };
+                str_Plot.Add(topLine);
 
                 //绘制雷达
                 if (ParamsRead.B_DrawRadarFlag)
@@ -118,12 +118,12 @@ namespace CALNEMEX.Nplot
                         // label, count or arrow is drawn for them.
                         if(lane.LaneWidth>0)
                         {
-                            LinePlot red5 = new LinePlot();
-                            red5.Pen.Width = 2f;
-                            red5.Color = System.Drawing.Color.FromArgb(153, 153, 153);
-                            red5.AbscissaData = new double[] { lane.LaneXLeft, lane.LaneXLeft };
-                            red5.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMax };
-                            str_Plot.Add(red5);
+                            LinePlot laneLeftEdge = new LinePlot();
+                            laneLeftEdge.Pen.Width = 2f;
+                            laneLeftEdge.Color = System.Drawing.Color.FromArgb(153, 153, 153);
+                            laneLeftEdge.AbscissaData = new double[] { lane.LaneXLeft, lane.LaneXLeft };
+                            laneLeftEdge.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMax };
+                            str_Plot.Add(laneLeftEdge);
 
                             if(startCount)
                             {
@@ -148,12 +148,12 @@ namespace CALNEMEX.Nplot
                             // border, so the list is assumed to be ordered left to right.
                             if(laneInfos.FindIndex(a=>a.LaneNo==lane.LaneNo)==laneInfos.Count - 1)
                             {
-                                LinePlot red6 = new LinePlot();
-                                red6.Pen.Width = 2f;
-                                red6.Color = System.Drawing.Color.FromArgb(153, 153, 153);
-                                red6.AbscissaData = new double[] { lane.LaneXRight, lane.LaneXRight };
-                                red6.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMax };
-                                str_Plot.Add(red6);
+                                LinePlot laneRightEdge = new LinePlot();
+                                laneRightEdge.Pen.Width = 2f;
+                                laneRightEdge.Color = System.Drawing.Color.FromArgb(153, 153, 153);
+                                laneRightEdge.AbscissaData = new double[] { lane.LaneXRight, lane.LaneXRight };
+                                laneRightEdge.OrdinateData = new double[] { ParamsRead.YMin, ParamsRead.YMax };
+                                str_Plot.Add(laneRightEdge);
                             }
                             // The lane number label sits at half the Y span measured from 0, not
                             // at the midpoint between YMin and YMax. For example, with YMin -10
@@ -192,12 +192,12 @@ namespace CALNEMEX.Nplot
                 //途径线
                 if (ParamsRead.B_DrawTriggleLine && triggleDis > 0)
                 {
-                    LinePlot red12 = new LinePlot();
-                    red12.Pen.Width = 0.1f;
-                    red12.Color = System.Drawing.Color.Black;
-                    red12.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
-                    red12.OrdinateData = new double[] { triggleDis, triggleDis };
-                    str_Plot.Add(red12);
+                    LinePlot triggleLine = new LinePlot();
+                    triggleLine.Pen.Width = 0.1f;
+                    triggleLine.Color = System.Drawing.Color.Black;
+                    triggleLine.AbscissaData = new double[] { ParamsRead.XMin, ParamsRead.XMax };
+                    triggleLine.OrdinateData = new double[] { triggleDis, triggleDis };
+                    str_Plot.Add(triggleLine);
                     TextItem ti = new TextItem(new NPlot.PointD(ParamsRead.XMin, triggleDis), LanguageLib.LanguageManager.Instance["SnapshotDistance"]);
                     ti.TextFont = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
                     ti.TextColor = System.Drawing.Color.Black;
@@ -210,8 +210,8 @@ namespace CALNEMEX.Nplot
                     // The beam edges are the mount angle ±30°, measured from the +Y axis. For
                     // example, angle 0 gives edges at 120° and 60°, which are mirror lines through
                     // the origin.
-                    double r1_1 = 90-angle + 30;
-                    double r1_2 = 90-angle-30;
+                    double beamEdge1Angle = 90-angle + 30;
+                    double beamEdge2Angle = 90-angle-30;
 
                     double y1 = 0, y2 = 0;
 
@@ -221,17 +221,17 @@ namespace CALNEMEX.Nplot
                     // rest to XMax, with y = x·tan θ. Exactly 90° or 270° is treated as a vertical
                     // line to YMax or YMin. For negative angles, % returns a negative value, and
                     // Abs folds it into 0..360 only by magnitude.
-                    if (Math.Abs(r1_1 % 360) > 90 && Math.Abs(r1_1 % 360) < 270)
+                    if (Math.Abs(beamEdge1Angle % 360) > 90 && Math.Abs(beamEdge1Angle % 360) < 270)
                     {
                         x1 = ParamsRead.XMin;
-                        y1 = ParamsRead.XMin * Math.Tan(r1_1 / 180 * Math.PI);
+                        y1 = ParamsRead.XMin * Math.Tan(beamEdge1Angle / 180 * Math.PI);
                     }
-                    else if (Math.Abs(r1_1 % 360) == 90)
+                    else if (Math.Abs(beamEdge1Angle % 360) == 90)
                     {
                         x1 = 0;
                         y1 = ParamsRead.YMax;
                     }
-                    else if (Math.Abs(r1_1 % 360) == 270)
+                    else if (Math.Abs(beamEdge1Angle % 360) == 270)
                     {
                         x1 = 0;
                         y1 = ParamsRead.YMin;
@@ -239,19 +239,19 @@ namespace CALNEMEX.Nplot
                     else
                     {
                         x1 = ParamsRead.XMax;
-                        y1 = ParamsRead.XMax * Math.Tan(r1_1 / 180 * Math.PI);
+                        y1 = ParamsRead.XMax * Math.Tan(beamEdge1Angle / 180 * Math.PI);
                     }
-                    if (Math.Abs(r1_2 % 360) > 90 && Math.Abs(r1_2 % 360) < 270)
+                    if (Math.Abs(beamEdge2Angle % 360) > 90 && Math.Abs(beamEdge2Angle % 360) < 270)
                     {
                         x2 = ParamsRead.XMin;
-                        y2 = ParamsRead.XMin * Math.Tan(r1_2 / 180 * Math.PI);
+                        y2 = ParamsRead.XMin * Math.Tan(beamEdge2Angle / 180 * Math.PI);
                     }
-                    else if (Math.Abs(r1_2 % 360) == 90)
+                    else if (Math.Abs(beamEdge2Angle % 360) == 90)
                     {
                         x2 = 0;
                         y2 = ParamsRead.YMax;
                     }
-                    else if (Math.Abs(r1_2 % 360) == 270)
+                    else if (Math.Abs(beamEdge2Angle % 360) == 270)
                     {
                         x2 = 0;
                         y2 = ParamsRead.YMin;
@@ -259,27 +259,27 @@ namespace CALNEMEX.Nplot
                     else
                     {
                         x2 = ParamsRead.XMax;
-                        y2 = ParamsRead.XMax * Math.Tan(r1_2 / 180 * Math.PI);
+                        y2 = ParamsRead.XMax * Math.Tan(beamEdge2Angle / 180 * Math.PI);
                     }
 
 
 
 
 
-                    LinePlot red7 = new LinePlot();
-                    red7.Pen.Width = 0.1f;
-                    red7.Color = System.Drawing.Color.Blue;
+                    LinePlot beamEdge1 = new LinePlot();
+                    beamEdge1.Pen.Width = 0.1f;
+                    beamEdge1.Color = System.Drawing.Color.Blue;
 
-                    red7.AbscissaData = new double[] { x1, 0 };
-                    red7.OrdinateData = new double[] { y1, 0 };
-                    str_Plot.Add(red7);
+                    beamEdge1.AbscissaData = new double[] { x1, 0 };
+                    beamEdge1.OrdinateData = new double[] { y1, 0 };
+                    str_Plot.Add(beamEdge1);
 
-                    LinePlot red8 = new LinePlot();
-                    red8.Pen.Width = 0.1f;
-                    red8.Color = System.Drawing.Color.Blue;
-                    red8.AbscissaData = new double[] { 0, x2 };
-                    red8.OrdinateData = new double[] { 0, y2 };
-                    str_Plot.Add(red8);
+                    LinePlot beamEdge2 = new LinePlot();
+                    beamEdge2.Pen.Width = 0.1f;
+                    beamEdge2.Color = System.Drawing.Color.Blue;
+                    beamEdge2.AbscissaData = new double[] { 0, x2 };
+                    beamEdge2.OrdinateData = new double[] { 0, y2 };
+                    str_Plot.Add(beamEdge2);
                 }
 
                 //标绘目标点

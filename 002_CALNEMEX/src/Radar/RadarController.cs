@@ -93,7 +93,7 @@ namespace CALNEMEX.Radar
 
                     // Whatever GetOneFrame leaves in readData after removing a frame becomes the
                     // new buffer, so a partial frame is kept until more bytes arrive.
-                    if (RadarProtocol.GetOneFrame(ref readData, out _, out List<byte> lResult))
+                    if (RadarProtocol.GetOneFrame(ref readData, out _, out List<byte> frame))
                     {
                         lock (lockObj)
                         {
@@ -103,14 +103,13 @@ namespace CALNEMEX.Radar
                         try
                         {
                             //解析此帧
-                            RadarProtocol.AnalysisFrame(lResult);
-                            lResult = null;
+                            RadarProtocol.AnalysisFrame(frame);
                         }
                         catch (Exception ex)
                         {
                             // One bad frame is logged with its bytes as hex, and the loop goes on
                             // with the rest of the buffer.
-                            LogProc.Log.Error("AnalysisFrame\r\nFrame：" + BitConverter.ToString(lResult?.ToArray(), 0) + " Ex\r\n" + ex.ToString());
+                            LogProc.Log.Error("AnalysisFrame\r\nFrame：" + BitConverter.ToString(frame?.ToArray(), 0) + " Ex\r\n" + ex.ToString());
                         }
                         if (readData?.Length == 0 || readData == null)
                         {
@@ -136,8 +135,7 @@ namespace CALNEMEX.Radar
 
         public bool isConnected()
         {
-            bool bResult = conn != null && conn.IsOpen;
-            return bResult;
+            return conn != null && conn.IsOpen;
         }
 
         public bool SendCMD(int code, List<byte> list = null)
@@ -151,7 +149,7 @@ namespace CALNEMEX.Radar
                 // sent, no error is raised and false is returned.
                 if (frame != null && conn != null && conn.IsOpen)
                 {
-                    conn?.Send(frame.ToArray());
+                    conn.Send(frame.ToArray());
                     bResult = true;
                 }
             }
