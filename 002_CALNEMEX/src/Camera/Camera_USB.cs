@@ -13,15 +13,15 @@ namespace CALNEMEX.Camera
     /// </summary>
     public class Camera_USB : IDisposable
     {
-        public void SetUSBCamera(ComboBox cbb)
+        public void SetUSBCamera(ComboBox comboBox)
         {
             try
             {
-                // Keeps the first VideoCompare entries and drops the device names added by an
-                // earlier call. For example, with VideoCompare 2 and 5 items, 3 are removed.
-                while (cbb.Items.Count > VideoCompare)
+                // Keeps the first FixedItemCount entries and drops the device names added by an
+                // earlier call. For example, with FixedItemCount 2 and 5 items, 3 are removed.
+                while (comboBox.Items.Count > FixedItemCount)
                 {
-                    cbb.Items.RemoveAt(VideoCompare);
+                    comboBox.Items.RemoveAt(FixedItemCount);
                 }
 
                 if (videoDevices != null)
@@ -29,7 +29,7 @@ namespace CALNEMEX.Camera
                 videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
                 foreach (FilterInfo device in videoDevices)
                 {
-                    cbb.Items.Add(device.Name);
+                    comboBox.Items.Add(device.Name);
                 }
             }
             catch (Exception)
@@ -41,23 +41,22 @@ namespace CALNEMEX.Camera
 
         public ConcurrentDictionary<string, string> GetUSBCamera()
         {
-            var dic = new ConcurrentDictionary<string, string>();
+            var devices = new ConcurrentDictionary<string, string>();
             try
             {
                 videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
-                dic.Clear();
                 for (int i = 0; i < videoDevices.Count; i++)
                 {
                     // Keyed by moniker. TryAdd skips a duplicate moniker.
-                    dic.TryAdd(videoDevices[i].MonikerString, videoDevices[i].Name);
+                    devices.TryAdd(videoDevices[i].MonikerString, videoDevices[i].Name);
                 }
             }
             catch (Exception)
             {
                 // An enumeration failure returns null rather than an empty dictionary.
-                dic = null;
+                devices = null;
             }
-            return dic;
+            return devices;
         }
 
         public void OpenUsbVideo(int index, VideoSourcePlayer vsp)
@@ -76,14 +75,14 @@ namespace CALNEMEX.Camera
             }
         }
 
-        public void CloseUsbVideo(VideoSourcePlayer vsp, bool IsConnect)
+        public void CloseUsbVideo(VideoSourcePlayer vsp, bool keepSource)
         {
             try
             {
                 // WaitForStop blocks until the capture thread has ended.
                 vsp.SignalToStop();
                 vsp.WaitForStop();
-                if (!IsConnect)
+                if (!keepSource)
                 {
                     videoSource = null;
                 }
@@ -128,7 +127,7 @@ namespace CALNEMEX.Camera
         private FilterInfoCollection videoDevices;
         private VideoCaptureDevice videoSource;
 
-        public int VideoCompare;
+        public int FixedItemCount;
 
     }
 }
