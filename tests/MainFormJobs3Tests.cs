@@ -120,7 +120,7 @@ namespace Tests
                 Ok("admin");
                 // Disposed at once: Mono's finalizer would lay the dialog out with its fonts gone (a fatal crash).
                 RunningMainForm.WaitFor(() => w.Ui(() => login.IsDisposed), "the login dialog closed and disposed");
-                Assert.Equal("Dahuatech", cam.str_camera_usb);
+                Assert.Equal("Dahuatech", cam.str_SourceKey);
                 PictureBox player = F<PictureBox>(cam, "pb_Player");
                 RunningMainForm.WaitFor(() => w.Ui(() => player.Image != null), "Dahua frames");
 

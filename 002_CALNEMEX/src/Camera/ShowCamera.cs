@@ -39,7 +39,7 @@ namespace CALNEMEX.Camera
         /// Empty when no source is active. Otherwise it holds the chosen menu key, such as
         /// "Hikvision", "Dahuatech" or a USB device key.
         /// </summary>
-        public string str_camera_usb = string.Empty;  // 选择摄像头设备
+        public string str_SourceKey = string.Empty;  // 选择摄像头设备
 
         /// <summary>
         /// 构造函数
@@ -101,8 +101,7 @@ namespace CALNEMEX.Camera
         /// </summary>
         public void contextMenuStripVideo_Opening(object sender, CancelEventArgs e)
         {
-            ConcurrentDictionary<string, string> dicCamera = new ConcurrentDictionary<string, string>();
-            dicCamera = usbCamera.GetUSBCamera();
+            ConcurrentDictionary<string, string> dicCamera = usbCamera.GetUSBCamera();
             // The two network brands are always listed, with key equal to text. TryAdd keeps an
             // existing USB entry with the same key.
             dicCamera.TryAdd("Hikvision", "Hikvision");
@@ -117,22 +116,21 @@ namespace CALNEMEX.Camera
 
             foreach (string item in dicCamera.Keys)  // 添加菜单
             {
-                ToolStripMenuItem _cameraMenu = new ToolStripMenuItem();
-                string str = String.Empty;
-                dicCamera.TryGetValue(item, out str);
-                _cameraMenu.Text = str;
-                _cameraMenu.Name = str;
-                // Tag holds the key that item_Click compares with str_camera_usb. Text shows the
+                ToolStripMenuItem menuItem = new ToolStripMenuItem();
+                dicCamera.TryGetValue(item, out string text);
+                menuItem.Text = text;
+                menuItem.Name = text;
+                // Tag holds the key that item_Click compares with str_SourceKey. Text shows the
                 // value.
-                _cameraMenu.Tag = item;
-                _cameraMenu.Size = new Size(100, 15);
-                _cameraMenu.TextAlign = ContentAlignment.MiddleLeft;
-                _cameraMenu.Click += new EventHandler(item_Click);
-                // str_camera_usb holds the key of the active source, so only that item turns
+                menuItem.Tag = item;
+                menuItem.Size = new Size(100, 15);
+                menuItem.TextAlign = ContentAlignment.MiddleLeft;
+                menuItem.Click += new EventHandler(item_Click);
+                // str_SourceKey holds the key of the active source, so only that item turns
                 // green.
-                if (str_camera_usb.Equals(item))
-                    _cameraMenu.ForeColor = Color.Green;   // 当前选中的摄像头设备文字颜色设为绿色
-                contextMenuStripVideo.Items.Add(_cameraMenu);
+                if (str_SourceKey.Equals(item))
+                    menuItem.ForeColor = Color.Green;   // 当前选中的摄像头设备文字颜色设为绿色
+                contextMenuStripVideo.Items.Add(menuItem);
             }
         }
 
@@ -143,25 +141,25 @@ namespace CALNEMEX.Camera
         {
             try
             {
-                ToolStripMenuItem i = sender as ToolStripMenuItem;
+                ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
                 // Choosing a different source closes the current one, then opens the new one.
                 // Choosing the active source again only closes it, so the menu item works as a
                 // toggle.
-                if (!str_camera_usb.Equals(i.Tag.ToString()))    // 选择的摄像头测试
+                if (!str_SourceKey.Equals(menuItem.Tag.ToString()))    // 选择的摄像头测试
                 {
-                    if (!string.IsNullOrEmpty(str_camera_usb)) // 关闭流
+                    if (!string.IsNullOrEmpty(str_SourceKey)) // 关闭流
                     {
                         // Source names are compared without regard to case. A UserID of -1 means
                         // no Hikvision session is open.
-                        if (string.Compare("Hikvision", str_camera_usb, true) == 0 && str_UserID != -1)
+                        if (string.Compare("Hikvision", str_SourceKey, true) == 0 && str_UserID != -1)
                         {
-                            CameraPreview _Camera = new CameraPreview();
-                            _Camera.Stop(str_UserID, str_RealHandle);
+                            CameraPreview preview = new CameraPreview();
+                            preview.Stop(str_UserID, str_RealHandle);
                             str_UserID = -1;
                             str_RealHandle = -1;
                             pb_Player.Image = null;
                         }
-                        else if (string.Compare("Dahuatech", str_camera_usb, true) == 0 && str_Login != IntPtr.Zero)
+                        else if (string.Compare("Dahuatech", str_SourceKey, true) == 0 && str_Login != IntPtr.Zero)
                         {
                             Camera_DAHUA.Logout(str_Login);
                             str_Login = IntPtr.Zero;
@@ -170,16 +168,16 @@ namespace CALNEMEX.Camera
                         else
                         {
                             usbCamera.CloseUsbVideo(pic_videoSource, false);
-                            str_camera_usb = string.Empty;
+                            str_SourceKey = string.Empty;
                             pic_videoSource.VideoSource = null;
                         }
 
                         // This is cleared before the new source opens. If the network dialog is
                         // cancelled, no source stays selected.
-                        str_camera_usb = string.Empty;
+                        str_SourceKey = string.Empty;
                     }
 
-                    var cameraStr = i.Tag.ToString();
+                    var cameraStr = menuItem.Tag.ToString();
                     if (string.Compare("Hikvision", cameraStr, true) == 0)
                     {
                         // Network cameras show in pb_Player and USB cameras in pic_videoSource.
@@ -187,19 +185,19 @@ namespace CALNEMEX.Camera
                         pb_Player.BringToFront();
                         pb_Player.Dock = DockStyle.Fill;
 
-                        var m = new VideoSetForm();
-                        m.sourceKey = cameraStr;
-                        m.controlHandle = this.pb_Player.Handle;
+                        var videoSetForm = new VideoSetForm();
+                        videoSetForm.sourceKey = cameraStr;
+                        videoSetForm.controlHandle = this.pb_Player.Handle;
                         // The session and source are recorded only when the dialog returns OK.
-                        if (m.ShowDialog() == DialogResult.OK)
+                        if (videoSetForm.ShowDialog() == DialogResult.OK)
                         {
-                            str_UserID = m.str_UserID;
-                            str_RealHandle = m.str_RealHandle;
-                            str_HiInput = m.str_HiInput;
-                            str_camera_usb = cameraStr;
+                            str_UserID = videoSetForm.str_UserID;
+                            str_RealHandle = videoSetForm.str_RealHandle;
+                            str_HiInput = videoSetForm.str_HiInput;
+                            str_SourceKey = cameraStr;
                         }
                         // Mono's Form finalizer lays out a closed dialog still owning its message box, on the finalizer thread (crash)
-                        m.Dispose();
+                        videoSetForm.Dispose();
                     }
                     else if (string.Compare("Dahuatech", cameraStr, true) == 0)
                     {
@@ -212,7 +210,7 @@ namespace CALNEMEX.Camera
                         {
                             str_Login = videoSetForm.str_Login;
                             str_DaInput = videoSetForm.str_DaInput;
-                            str_camera_usb = cameraStr;
+                            str_SourceKey = cameraStr;
                         }
                         videoSetForm.Dispose();
                     }
@@ -221,20 +219,20 @@ namespace CALNEMEX.Camera
                         pic_videoSource.BringToFront();
                         pic_videoSource.Dock = DockStyle.Fill;
                         usbCamera.OpenUsbVideo(cameraStr, pic_videoSource);
-                        str_camera_usb = cameraStr;
+                        str_SourceKey = cameraStr;
                     }
                 }
                 else                   // 选择的是相同的摄像头设备
                 {
-                    if (!string.IsNullOrEmpty(str_camera_usb)) // 关闭流
+                    if (!string.IsNullOrEmpty(str_SourceKey)) // 关闭流
                     {
-                        if (string.Compare("Hikvision", str_camera_usb, true) == 0 && str_UserID != -1)
+                        if (string.Compare("Hikvision", str_SourceKey, true) == 0 && str_UserID != -1)
                         {
-                            CameraPreview _Camera = new CameraPreview();
-                            _Camera.Stop(str_UserID, str_RealHandle);
+                            CameraPreview preview = new CameraPreview();
+                            preview.Stop(str_UserID, str_RealHandle);
                             str_UserID = -1;
                         }
-                        else if (string.Compare("Dahuatech", str_camera_usb, true) == 0 && str_Login != IntPtr.Zero)
+                        else if (string.Compare("Dahuatech", str_SourceKey, true) == 0 && str_Login != IntPtr.Zero)
                         {
                             Camera_DAHUA.Logout(str_Login);
                             str_Login = IntPtr.Zero;
@@ -243,7 +241,7 @@ namespace CALNEMEX.Camera
                         {
                             usbCamera.CloseUsbVideo(pic_videoSource, false);
                         }
-                        str_camera_usb = string.Empty;
+                        str_SourceKey = string.Empty;
                     }
                     // The last frame is cleared from pb_Player in every close path.
                     pb_Player.Image = null;                    
@@ -264,8 +262,8 @@ namespace CALNEMEX.Camera
             {
                 // A double-click does nothing when no source is active or the network session is
                 // not open.
-                if (string.IsNullOrEmpty(str_camera_usb) || (str_UserID == -1 && string.Compare("Hikvision", str_camera_usb, true) == 0)
-                    || (str_Login == IntPtr.Zero && string.Compare("Dahuatech", str_camera_usb, true) == 0))
+                if (string.IsNullOrEmpty(str_SourceKey) || (str_UserID == -1 && string.Compare("Hikvision", str_SourceKey, true) == 0)
+                    || (str_Login == IntPtr.Zero && string.Compare("Dahuatech", str_SourceKey, true) == 0))
                 {
                     return;
                 }
@@ -275,8 +273,8 @@ namespace CALNEMEX.Camera
                 if (str_CameraForm == null || str_CameraForm.IsDisposed)
                 {
                     str_CameraForm = new CameraForm();
-                    str_CameraForm.sourceKey = str_camera_usb;
-                    switch (str_camera_usb)
+                    str_CameraForm.sourceKey = str_SourceKey;
+                    switch (str_SourceKey)
                     {
                         case "Hikvision":
                             str_CameraForm.mainInput = str_HiInput;
@@ -311,7 +309,7 @@ namespace CALNEMEX.Camera
             {
                 // This handler serves only USB sources. The network picture is handled by
                 // pb_Player_DoubleClick on pb_Player.
-                if (pic_videoSource.VideoSource == null || string.Compare("Hikvision", str_camera_usb, true) == 0 || string.Compare("Dahuatech", str_camera_usb, true) == 0)
+                if (pic_videoSource.VideoSource == null || string.Compare("Hikvision", str_SourceKey, true) == 0 || string.Compare("Dahuatech", str_SourceKey, true) == 0)
                 {
                     return;
                 }
@@ -320,7 +318,7 @@ namespace CALNEMEX.Camera
                 {
                     str_CameraForm = new CameraForm();
                     str_CameraForm.FormClosing += CameraForm_FormClosing;
-                    str_CameraForm.sourceKey = str_camera_usb;
+                    str_CameraForm.sourceKey = str_SourceKey;
                     // The panel releases the USB stream before the window opens. The window gets
                     // the same Camera_USB instance and shows the stream from it.
                     usbCamera.CloseUsbVideo(pic_videoSource, false);
@@ -349,10 +347,10 @@ namespace CALNEMEX.Camera
             // The USB stream that was released to the enlarged window is reopened in the panel.
             // This is skipped if the panel is already playing, and for the network sources, which
             // the panel keeps showing in pb_Player.
-            if (!pic_videoSource.IsRunning && string.Compare("Hikvision", str_camera_usb, true) != 0
-                && string.Compare("Dahuatech", str_camera_usb, true) != 0)
+            if (!pic_videoSource.IsRunning && string.Compare("Hikvision", str_SourceKey, true) != 0
+                && string.Compare("Dahuatech", str_SourceKey, true) != 0)
             {
-                usbCamera.OpenUsbVideo(str_camera_usb, pic_videoSource);
+                usbCamera.OpenUsbVideo(str_SourceKey, pic_videoSource);
             }
             // Clearing this re-enables the right-click menu. The next double-click then builds a
             // new window instead of reusing this one.
