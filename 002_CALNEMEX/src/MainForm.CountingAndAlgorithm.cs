@@ -858,10 +858,9 @@ namespace CALNEMEX
             try
             {
                 // The confirmation requires the value read back in floatTemp to be within 1e-4 of
-                // the value sent. A comparison with != float.NaN is always true, so those two
-                // terms never reject anything.
+                // the value sent.
                 if (SaveTempParamsResult(code, dataList) &&
-                    vValue != float.NaN && floatTemp != float.NaN &&
+                    !float.IsNaN(vValue) && !float.IsNaN(floatTemp) &&
                                    Math.Abs(vValue - floatTemp) < 1e-4)
                 {
                     //保存参数
@@ -1171,7 +1170,7 @@ namespace CALNEMEX
                 // The read-back floatTemp is compared with the width in its original units, not in
                 // tenths.
                 if (SaveTempParamsResult(code, dataList) &&
-                    fValue != float.NaN && floatTemp != float.NaN &&
+                    !float.IsNaN(fValue) && !float.IsNaN(floatTemp) &&
                                    Math.Abs(fValue - floatTemp) < 1e-4)
                 {
                     //保存参数

@@ -52,7 +52,7 @@ namespace CALNEMEX
             this.rtb_TargetsInfo.Text = "No=>A0;  X=>10.00m; Y=>10.00m; Z=>10.00m";
             this.rtb_TargetsInfo.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             this.rtb_TargetsInfo.MouseUp += new System.Windows.Forms.MouseEventHandler(this.rtb_TargetInfo_MouseUp);
-            this.rtb_TargetsInfo.TextChanged += new System.EventHandler(this.rtb_Info_TextChanged);
+            this.rtb_TargetsInfo.TextChanged += new System.EventHandler(this.rtb_TargetsInfo_TextChanged);
             // 
             // Items_clear
             // 

@@ -65,14 +65,14 @@ namespace CALNEMEX
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void rtb_Info_TextChanged(object sender, EventArgs e)
+        private void rtb_TargetsInfo_TextChanged(object sender, EventArgs e)
         {
             // Trims once the text is within 100000 characters of MaxLength.
             if (this.rtb_TargetsInfo.TextLength > (this.rtb_TargetsInfo.MaxLength - 100000))
             {
-                int mLength = this.rtb_TargetsInfo.Lines.Length;
+                int lineCount = this.rtb_TargetsInfo.Lines.Length;
                 this.rtb_TargetsInfo.SelectionStart = 0;
-                this.rtb_TargetsInfo.SelectionLength = this.rtb_TargetsInfo.GetFirstCharIndexFromLine(mLength / 2) - 1;
+                this.rtb_TargetsInfo.SelectionLength = this.rtb_TargetsInfo.GetFirstCharIndexFromLine(lineCount / 2) - 1;
                 this.rtb_TargetsInfo.SelectedText = " ";
             }
 

@@ -11,7 +11,7 @@ namespace CALNEMEX.Properties
     /// </summary>
     internal class Resources
     {
-        private static readonly Dictionary<string, Color> carImages = new Dictionary<string, Color>
+        private static readonly Dictionary<string, Color> carColors = new Dictionary<string, Color>
         {
             { "RedCar", Color.Red }, { "WhiteCar", Color.White }, { "YellowCar", Color.Yellow }
         };
@@ -24,7 +24,7 @@ namespace CALNEMEX.Properties
             public override object GetObject(string name, CultureInfo culture)
             {
                 Color color;
-                if (name == null || !carImages.TryGetValue(name, out color))
+                if (name == null || !carColors.TryGetValue(name, out color))
                     return null;
                 var image = new Bitmap(32, 32);
                 using (var g = Graphics.FromImage(image))
