@@ -529,7 +529,7 @@ namespace CALNEMEX.Tools
             }
             else if (delta == 0) //delta等于0，方程只有一个解，只有一个交点  
             {
-                float t = (float)(-b / (2 * a));
+                float t = -b / (2 * a);
                 result.X = p1.X + t * diffX;
                 result.Y = p1.Y + t * diffY;
                 return true;
